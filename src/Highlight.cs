@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Highlight : MonoBehaviour {
+
+    public bool ableToSet;
+    public int lane;
+    public int column;
+}

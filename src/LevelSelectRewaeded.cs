@@ -1,0 +1,126 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class LevelSelectRewaeded: MonoBehaviour {
+
+    DateTime date;
+    DateTime endbonusdate;
+    public Animator advlevelselectanim;
+
+    public Text timeradvlevelselect;
+
+    private string dateString;
+
+    // Use this for initialization
+    void Start () {
+        if (!SupremeTimer.instance.isOffline && Application.internetReachability != NetworkReachability.NotReachable) {
+            StartStuffs();
+        }else
+            this.gameObject.SetActive(false);
+
+    }
+
+    public void StartStuffs()
+    {
+        if (SaveLoadLordaria.GetAdvTimerLevelSelect() != null)
+        {
+
+            var  _sec = Math.Abs(DateTime.Now.Second + SupremeTimer.instance._sec);
+            if (_sec >= 60)
+            {
+                _sec -= 60;
+            }
+
+            date = new DateTime(Math.Abs(DateTime.Now.Year + SupremeTimer.instance._yr), Math.Abs(DateTime.Now.Month + SupremeTimer.instance._mnth), Math.Abs(DateTime.Now.Day + SupremeTimer.instance._day), Math.Abs(DateTime.Now.Hour + SupremeTimer.instance._hour), Math.Abs(DateTime.Now.Minute + SupremeTimer.instance._min), _sec);
+
+
+            dateString = date.ToLongTimeString();
+
+
+
+            if (CheckTime(date))
+            {
+                advlevelselectanim.SetBool("free", false);
+                advlevelselectanim.SetTrigger("go");
+                StartCoroutine(TimerCoroutine());
+            }
+            else
+            {
+                advlevelselectanim.SetBool("free", true);
+                advlevelselectanim.SetTrigger("go");
+            }
+
+        }
+        else
+        {
+            advlevelselectanim.SetBool("free", true);
+            advlevelselectanim.SetTrigger("go");
+        }
+    }
+
+
+    bool CheckTime(DateTime dateTime)
+    {
+
+        DateTime start = DateTime.Parse(SaveLoadLordaria.GetAdvTimerLevelSelect());
+        
+		DateTime end = start.AddMinutes(15);
+
+        if (end < dateTime)
+        {
+            return false;
+        }
+
+        return true;
+    }
+
+    public void SetNextTimer()
+    {
+        advlevelselectanim.SetBool("free", false);
+        advlevelselectanim.SetTrigger("go");
+
+        var _sec = Math.Abs(DateTime.Now.Second + SupremeTimer.instance._sec);
+        if (_sec >= 60)
+        {
+            _sec -= 60;
+        }
+
+        date = new DateTime(Math.Abs(DateTime.Now.Year + SupremeTimer.instance._yr), Math.Abs(DateTime.Now.Month + SupremeTimer.instance._mnth), Math.Abs(DateTime.Now.Day + SupremeTimer.instance._day), Math.Abs(DateTime.Now.Hour + SupremeTimer.instance._hour), Math.Abs(DateTime.Now.Minute + SupremeTimer.instance._min), _sec);
+        
+
+        SaveLoadLordaria.SetAdvTimerLevelSelect(date.AddMinutes(15).ToString());
+        StartCoroutine(TimerCoroutine());
+    }
+
+
+    IEnumerator TimerCoroutine()
+    {
+        DateTime _olddate = DateTime.Parse(SaveLoadLordaria.GetAdvTimerLevelSelect());
+        while (true)
+        {
+            yield return new WaitForSeconds(1f);
+
+            if (SaveLoadLordaria.GetAdvTimerLevelSelect() != null)
+            {
+                date = date.AddSeconds(1);
+                timeradvlevelselect.text = _olddate.Subtract(date).Hours.ToString("00") + ":" + _olddate.Subtract(date).Minutes.ToString("00");
+
+                if (date >= _olddate)
+                {
+                    advlevelselectanim.SetBool("free", true);
+                    advlevelselectanim.SetTrigger("go");
+                    break;
+                }
+
+            }
+        }
+
+
+
+
+    }
+    
+}
