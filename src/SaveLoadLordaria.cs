@@ -102,7 +102,7 @@ public class SaveLoadLordaria : MonoBehaviour {
 	/// </summary>
 	public static string GetCurrentBuddyToUnlock ()
 	{
-		if(PlayerPrefs.HasKey("Lordaria_buddycount")){
+		if(PlayerPrefs.HasKey("Lordaria_buddyToUnlock")){
 			if(PlayerPrefs.GetString ("Lordaria_buddyToUnlock") != string.Empty){
 				return PlayerPrefs.GetString ("Lordaria_buddyToUnlock");	
 			}

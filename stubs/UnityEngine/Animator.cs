@@ -1,0 +1,54 @@
+// Stand-in for UnityEngine.Animator: keeps its parameters and played state, and fires the animation events a scene gives it.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Animator : Behaviour
+    {
+        [NonSerialized] readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
+        [NonSerialized] public readonly List<string> triggers = new List<string>();
+        [NonSerialized] public string state = "";
+        public float speed = 1f;
+        List<AnimatorEvent> events = new List<AnimatorEvent>();
+
+        /// <summary>
+        /// Scene side: the event a clip would raise. When the parameter <paramref name="on"/> is triggered or set true,
+        /// or the state of that name is played, <paramref name="method"/> is sent to this object after <paramref name="delay"/> seconds.
+        /// </summary>
+        public void AddEvent(string on, float delay, string method, object parameter = null)
+        {
+            events = new List<AnimatorEvent>(events) { new AnimatorEvent { on = on, delay = delay, method = method, parameter = parameter } };
+        }
+
+        void Fire(string on)
+        {
+            foreach (AnimatorEvent e in events)
+            {
+                if (e.on != on) continue;
+                AnimatorEvent ev = e;
+                Engine.Schedule(Time.time + e.delay, () =>
+                {
+                    if (this && gameObject.activeInHierarchy) gameObject.SendMessage(ev.method, ev.parameter, SendMessageOptions.DontRequireReceiver);
+                });
+            }
+        }
+
+        public void SetTrigger(string name) { parameters[name] = true; triggers.Add(name); Fire(name); }
+        public void ResetTrigger(string name) { parameters[name] = false; triggers.Remove(name); }
+        public void SetBool(string name, bool value) { parameters[name] = value; if (value) Fire(name); }
+        public void SetInteger(string name, int value) { parameters[name] = value; }
+        public void SetFloat(string name, float value) { parameters[name] = value; }
+        public bool GetBool(string name) { object v; return parameters.TryGetValue(name, out v) && v is bool b && b; }
+        public int GetInteger(string name) { object v; return parameters.TryGetValue(name, out v) && v is int i ? i : 0; }
+        public float GetFloat(string name) { object v; return parameters.TryGetValue(name, out v) && v is float f ? f : 0f; }
+        public void Play(string stateName) { state = stateName; Fire(stateName); }
+
+        sealed class AnimatorEvent
+        {
+            public string on, method;
+            public object parameter;
+            public float delay;
+        }
+    }
+}

@@ -1,0 +1,65 @@
+// Stand-in for Unity's assets and plain components: blank art, renderers, colliders, bodies, particles, canvas groups.
+using System;
+
+namespace UnityEngine
+{
+    public class Texture : Object { }
+    public class Texture2D : Texture { }
+    public class Sprite : Object { }
+
+    public class Material : Object
+    {
+        public Color color = Color.white;
+    }
+
+    public class Renderer : Component
+    {
+        public bool enabled = true;
+        [NonSerialized] Material instance;
+        public Material sharedMaterial;
+
+        /// <summary>As in Unity, reading material gives this renderer its own copy.</summary>
+        public Material material
+        {
+            get
+            {
+                if (instance == null) instance = new Material { name = (sharedMaterial != null ? sharedMaterial.name : "Default") + " (Instance)", color = sharedMaterial != null ? sharedMaterial.color : Color.white };
+                return instance;
+            }
+            set { instance = value; }
+        }
+    }
+
+    public class MeshRenderer : Renderer { }
+
+    public class Collider : Component
+    {
+        public bool enabled = true;
+    }
+
+    public class BoxCollider : Collider
+    {
+        public Vector3 center;
+        public Vector3 size = Vector3.one;
+    }
+
+    public class Rigidbody : Component
+    {
+        public bool useGravity = true;
+        public Vector3 velocity;
+    }
+
+    public class ParticleSystem : Component
+    {
+        [NonSerialized] public bool isPlaying;
+        public void Play() { isPlaying = true; }
+        public void Stop() { isPlaying = false; }
+    }
+
+    public sealed class CanvasGroup : Component
+    {
+        public float alpha = 1f;
+        public bool interactable = true;
+        public bool blocksRaycasts = true;
+    }
+}

@@ -1,0 +1,61 @@
+// Stand-in for Unity's coroutine types: Coroutine and the yield instructions the game waits on.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class YieldInstruction { }
+
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal MonoBehaviour owner;
+        internal IEnumerator routine;
+        internal string method;
+        internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        internal bool done;
+        internal int lastFrame;
+        object waiting;
+        float resumeAt;
+
+        internal void Wait(object instruction)
+        {
+            waiting = instruction;
+            if (instruction is WaitForSeconds w) resumeAt = Time.time + w.seconds;
+        }
+
+        internal bool Ready(bool endOfFrame)
+        {
+            if (waiting is WaitForEndOfFrame) return endOfFrame;
+            if (endOfFrame) return false;
+            switch (waiting)
+            {
+                case WaitForSeconds _: return Time.time + 1e-4f >= resumeAt;
+                case Coroutine other: return other.done;
+                case AsyncOperation op: return op.isDone;
+                default: return Time.frameCount > lastFrame;
+            }
+        }
+    }
+
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float seconds;
+        public WaitForSeconds(float seconds) { this.seconds = seconds; }
+    }
+
+    public sealed class WaitForEndOfFrame : YieldInstruction { }
+
+    public abstract class CustomYieldInstruction : IEnumerator
+    {
+        public abstract bool keepWaiting { get; }
+        public object Current { get { return null; } }
+        public bool MoveNext() { return keepWaiting; }
+        public void Reset() { }
+    }
+
+    public class AsyncOperation : YieldInstruction
+    {
+        public bool isDone { get; internal set; }
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for UnityEngine.Input: the keys and the pointer the host sets, each press seen for one frame.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum KeyCode { None, Escape, Alpha9 }
+
+    public static class Input
+    {
+        static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
+        static bool mouseHeld, mouseDown, mouseUp;
+
+        public static Vector3 mousePosition { get; private set; }
+        public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && mouseDown; }
+        public static bool GetMouseButtonUp(int button) { return button == 0 && mouseUp; }
+        public static bool GetMouseButton(int button) { return button == 0 && mouseHeld; }
+
+        /// <summary>Host side: a key pressed for the next frame.</summary>
+        public static void PressKey(KeyCode key) { down.Add(key); }
+
+        /// <summary>Host side: the pointer goes down, moves or goes up at a screen position.</summary>
+        public static void Pointer(float x, float y, bool? held)
+        {
+            mousePosition = new Vector3(x, y, 0f);
+            if (held == true && !mouseHeld) mouseDown = true;
+            if (held == false && mouseHeld) mouseUp = true;
+            if (held.HasValue) mouseHeld = held.Value;
+        }
+
+        internal static void EndFrame() { down.Clear(); mouseDown = false; mouseUp = false; }
+        internal static void Reset() { EndFrame(); mouseHeld = false; mousePosition = Vector3.zero; }
+    }
+}

@@ -1,0 +1,23 @@
+using Xunit;
+
+public class CutsceneTests : Game
+{
+    [Fact]
+    public void SkippingTheIntroSendsTheSkipEvent()
+    {
+        Load("CG_Cena");
+        Find<SkipCutscene>().SkipCutsceneName("intro");
+        Assert.Contains("GameAnalytics design cutsceneMeter:intro:startCutscene:skipCutscene 1", output.ToString());
+    }
+
+    [Fact]
+    public void TheWatchedIntroSendsItsEventAndGoesOnToTheLevelSelect()
+    {
+        Load("CG_Cena");
+        Wait(11f);
+        Assert.DoesNotContain("cutsceneMeter", output.ToString());
+        Wait(1.5f);
+        Assert.Contains("GameAnalytics design cutsceneMeter:intro:startCutscene 1", output.ToString());
+        Assert.Contains("LoadScene LevelSelect", output.ToString());
+    }
+}
