@@ -4,9 +4,7 @@ using UnityEngine.SocialPlatforms;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using System;
-using SimpleJSON;
 using Facebook.MiniJSON;
-using UnityEngine.Networking;
 using GameAnalyticsSDK;
 
 

@@ -36,7 +36,7 @@ public abstract class Game : IDisposable
 
     protected static T Find<T>() where T : UnityEngine.Object { return UnityEngine.Object.FindObjectOfType<T>(); }
 
-    public void Dispose()
+    public virtual void Dispose()
     {
         Engine.Reset();
         Console.SetOut(console);
