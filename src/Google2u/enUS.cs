@@ -197,6 +197,32 @@ namespace Google2u
 			Add("char_5_4_desc", "This jellyfish is locked in the prison. Free it with runes and magic wands.");
 			Add("char_5_5", "A wise jellyfish who loves the tower.");
 			Add("char_5_5_desc", "This jellyfish is locked in the prison. Free it with runes and magic wands.");
+			Add("gold1_title", "Bag of gold");
+			Add("gold1_description", "500 gold for your adventure.");
+			Add("gold2_title", "Chest of gold");
+			Add("gold2_description", "2500 gold for your adventure.");
+			Add("energy1_title", "Energy");
+			Add("energy1_description", "5 energy to play more stages.");
+			Add("timeenergy_title", "Endless energy");
+			Add("timeenergy_description", "Play without spending energy for 5 days.");
+			Add("loot1_description", "A key opens the chest of a lost stage.");
+			Add("magicwand1_title", "Magic wand");
+			Add("magicwand1_description", "Frees buddies from the prison.");
+			Add("normalrune_title", "Rune");
+			Add("normalrune_description", "Frees buddies from the prison.");
+			Add("rarerune_title", "Rare rune");
+			Add("rarerune_description", "Frees rare buddies from the prison.");
+			Add("buddy1_title", "Buddy");
+			Add("buddy1_description", "A new buddy joins you.");
+			Add("video1_title", "Free pearls");
+			Add("video1_description", "Watch a video and get 5 pearls.");
+			Add("pearl1_title", "Handful of pearls");
+			Add("pearl1_description", "100 pearls.");
+			Add("pearl2_title", "Bag of pearls");
+			Add("pearl2_description", "550 pearls.");
+			Add("pearl3_title", "Chest of pearls");
+			Add("pearl3_description", "1200 pearls.");
+			Add("promopearl_description", "300 pearls at a special price.");
 		}
 	}
 }

@@ -197,6 +197,32 @@ namespace Google2u
 			Add("char_5_4_desc", "Esta água-viva está presa. Liberte-a com runas e varinhas mágicas.");
 			Add("char_5_5", "Uma água-viva sábia que adora a torre.");
 			Add("char_5_5_desc", "Esta água-viva está presa. Liberte-a com runas e varinhas mágicas.");
+			Add("gold1_title", "Saco de ouro");
+			Add("gold1_description", "500 de ouro para sua aventura.");
+			Add("gold2_title", "Baú de ouro");
+			Add("gold2_description", "2500 de ouro para sua aventura.");
+			Add("energy1_title", "Energia");
+			Add("energy1_description", "5 de energia para jogar mais fases.");
+			Add("timeenergy_title", "Energia sem fim");
+			Add("timeenergy_description", "Jogue sem gastar energia por 5 dias.");
+			Add("loot1_description", "Uma chave abre o baú de uma fase perdida.");
+			Add("magicwand1_title", "Varinha mágica");
+			Add("magicwand1_description", "Liberta amigos da prisão.");
+			Add("normalrune_title", "Runa");
+			Add("normalrune_description", "Liberta amigos da prisão.");
+			Add("rarerune_title", "Runa rara");
+			Add("rarerune_description", "Liberta amigos raros da prisão.");
+			Add("buddy1_title", "Amigo");
+			Add("buddy1_description", "Um novo amigo se junta a você.");
+			Add("video1_title", "Pérolas grátis");
+			Add("video1_description", "Assista a um vídeo e ganhe 5 pérolas.");
+			Add("pearl1_title", "Punhado de pérolas");
+			Add("pearl1_description", "100 pérolas.");
+			Add("pearl2_title", "Saco de pérolas");
+			Add("pearl2_description", "550 pérolas.");
+			Add("pearl3_title", "Baú de pérolas");
+			Add("pearl3_description", "1200 pérolas.");
+			Add("promopearl_description", "300 pérolas por um preço especial.");
 		}
 	}
 }
