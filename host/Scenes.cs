@@ -27,6 +27,7 @@ public static class Scenes
     }
 
     // The intro cutscene: it plays for 12 seconds and then goes on to the level select; a button skips it.
+    // The services that last the whole run start here too.
     static void CG_Cena()
     {
         GameObject intro = Make("Cutscene", null, typeof(Animator), typeof(SkipCutscene), typeof(LevelLoader));
@@ -36,5 +37,8 @@ public static class Scenes
         clip.AddEvent("intro", 12f, "LoadScene");
         clip.Play("intro");
         Make("BtnPersistent", null, typeof(BtnPersistent));
+        Make("LordariaPushs", null, typeof(LordariaPushs));
+        Make("AppsFlyersStart", null, typeof(AppsFlyersStart));
+        Make("Store", null, typeof(Store));
     }
 }

@@ -148,7 +148,7 @@ public class FacebookManager : MonoBehaviour
 
     public void ShareProgress(string _title, string _content)
     {
-        if (SaveLoadLanguage.Load()== Language.PORTUGUESE)
+        if (SaveLoadLanguage.Load()== Languages.Portuguese)
         {
             urlimage = new Uri("http://www.studio.example/images/facebookimagept.png");
         }
@@ -189,7 +189,7 @@ public class FacebookManager : MonoBehaviour
 
     public void InviteFriends()
     {
-        if (SaveLoadLanguage.Load() == Language.PORTUGUESE)
+        if (SaveLoadLanguage.Load() == Languages.Portuguese)
         {
             urlimage = new Uri("http://www.studio.example/images/facebookimagept.png");
         }

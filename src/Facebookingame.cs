@@ -1,16 +1,11 @@
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
-using Umm.Helpers;
-using SimpleJSON;
 using Facebook;
 using Facebook.Unity;
-using Umm;
 using UnityEngine.SocialPlatforms;
 using System;
 using Facebook.MiniJSON;
-using Stores;
-using UnityEngine.Networking;
 
 public class Facebookingame : MonoBehaviour {
 

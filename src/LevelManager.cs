@@ -271,12 +271,12 @@ public class LevelManager : MonoBehaviour
         }
 
         //Envia uma mensagem dependendo de qual foi a conquista do jogador
-        if (_stars >= 294 && SaveLoadLordaria.GetEndStarsPrize())
+        if (_stars >= 294 && !SaveLoadLordaria.GetEndStarsPrize())
         {
             SetMessage("txt_allClearDesc");
             starPrize = true;
         }
-        else if (SaveLoadLordaria.GetActualWorldLevel() == 15 && SaveLoadLordaria.GetActualWorldLevelW() == WorldLevels.world3.ToString() && SaveLoadLordaria.GetEndStagePrize())
+        else if (SaveLoadLordaria.GetActualWorldLevel() == 15 && SaveLoadLordaria.GetActualWorldLevelW() == WorldLevels.world3.ToString() && !SaveLoadLordaria.GetEndStagePrize())
         {
             SetMessage("txt_allClearTitle");
         }
@@ -292,7 +292,7 @@ public class LevelManager : MonoBehaviour
     //Pega o premioda conquista do jogador
     public void GetMessagePrize()
     {
-        if (stars != null && !SaveLoadLordaria.GetMyBuddies(1, 5))
+        if (starPrize && !SaveLoadLordaria.GetMyBuddies(1, 5))
         {
             SaveLoadLordaria.SetEndStarsPrize();                              //Seta que o prêmio ja foi coletado
             quantText.text = "x 1";
@@ -320,7 +320,7 @@ public class LevelManager : MonoBehaviour
 
             
         }
-        else if (stars != null)
+        else if (starPrize)
         {
             iconPrize.sprite = endPrizeSprite;                              //Reecebe a imagem da recompensa, sendo do final de jogo
             SaveLoadLordaria.SetEndStarsPrize();                              //Seta que o prêmio ja foi coletado

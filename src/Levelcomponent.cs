@@ -103,7 +103,7 @@ public class LevelComponent : MonoBehaviour {
             DateTime levelcooldowntimer = DateTime.Parse (SaveLoadLordaria.GetCooldownLevel (world, levelnum, letterPath));
             if (Timer() >= levelcooldowntimer) {
                 GetComponent<Button>().interactable = true;
-                PlayerPrefs.DeleteKey ("Lordaria_levelpathcooldown_" + world + "_" + levelnum);
+                PlayerPrefs.DeleteKey ("Lordaria_levelpathcooldown_" + world + "_" + levelnum + "_" + letterPath);
 
             } else {
                 GetComponent<Button>().interactable = false;

@@ -11,10 +11,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Stores;
 using System.Globalization;
 using System.Text;
-using Framework.Analytics;
 using GameAnalyticsSDK;
 
 public class PrisonManager : MonoBehaviour

@@ -1,8 +1,6 @@
 using Google2u;
-using Stores;
 using System.Collections;
 using UnityEngine;
-using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
@@ -356,7 +354,7 @@ public class ResultWindows : MonoBehaviour
                         secondmissionlabel.text = lang.GetRow(_missionnum2[0] + "_" + _missionnum2[1])._TEXT;
                     }
 
-                    if (SaveLoadLordaria.GetStarsLevelMission1(SaveLoadLordaria.GetActualWorldLevel(), world, string.Empty) <= 0)
+                    if (SaveLoadLordaria.GetStarsLevelMission1(SaveLoadLordaria.GetActualWorldLevel(), world, SaveLoadLordaria.GetActualWorldLetter()) <= 0)
                     {
                         if (gamemanager.GetMission().GetCompletedMisson(_missionnum1))
                         {
@@ -368,7 +366,7 @@ public class ResultWindows : MonoBehaviour
                     {
                         firstMissionAlreadyDone = true;
                     }
-                    if (SaveLoadLordaria.GetStarsLevelMission2(SaveLoadLordaria.GetActualWorldLevel(), world, string.Empty) <= 0)
+                    if (SaveLoadLordaria.GetStarsLevelMission2(SaveLoadLordaria.GetActualWorldLevel(), world, SaveLoadLordaria.GetActualWorldLetter()) <= 0)
                     {
                         if (gamemanager.GetMission().GetCompletedMisson(_missionnum2))
                         {
@@ -380,7 +378,7 @@ public class ResultWindows : MonoBehaviour
                     {
                         secondMissionAlreadyDone = true;
                     }
-                    if (firstMissionAlreadyDone && secondMissionAlreadyDone && SaveLoadLordaria.GetStarsLevelMission1(SaveLoadLordaria.GetActualWorldLevel(), world, string.Empty) > 0 && SaveLoadLordaria.GetStarsLevelMission2(SaveLoadLordaria.GetActualWorldLevel(), world, string.Empty) > 0)
+                    if (firstMissionAlreadyDone && secondMissionAlreadyDone && SaveLoadLordaria.GetStarsLevelMission1(SaveLoadLordaria.GetActualWorldLevel(), world, SaveLoadLordaria.GetActualWorldLetter()) > 0 && SaveLoadLordaria.GetStarsLevelMission2(SaveLoadLordaria.GetActualWorldLevel(), world, SaveLoadLordaria.GetActualWorldLetter()) > 0)
                     {
                         victoryanim.SetTrigger("allmissionsdone");
                     }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.EventSystems;
 using System;
 using UnityEngine.Purchasing;
 using GameAnalyticsSDK;

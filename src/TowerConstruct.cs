@@ -335,7 +335,7 @@ public class TowerConstruct : MonoBehaviour {
 			_slot.SetLeftBlock(transform.GetChild(i).GetChild(j).GetChild(k-1).gameObject);
 		}
 							
-		if (j + 1 < lines) {
+		if (j + 1 < actualmaxlines) {
 			_slot.SetUpBlock(transform.GetChild(i).GetChild(j+1).GetChild(k).gameObject);
 		}
 		

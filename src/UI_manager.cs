@@ -11,7 +11,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
 using System;
-using Stores;
 
 public class UI_manager : MonoBehaviour
 {

@@ -90,6 +90,7 @@ namespace UnityEngine
         public static void Frame()
         {
             Time.Advance();
+            Input.Dispatch();
             foreach (MonoBehaviour b in Behaviours()) if (b.live && !b.started) RunStart(b);
             foreach (MonoBehaviour b in Behaviours()) if (b.live && b.started) Call(b, "Update", null, false);
             RunTimers();

@@ -28,7 +28,25 @@ namespace UnityEngine
             if (held.HasValue) mouseHeld = held.Value;
         }
 
+        static GameObject pressed;
+
+        /// <summary>A press raycasts from the main camera through the pointer and sends OnMouseDown to what it hits; the release sends OnMouseUp to the same object.</summary>
+        internal static void Dispatch()
+        {
+            RaycastHit hit;
+            if (mouseDown && Camera.main != null && Physics.Raycast(Camera.main.ScreenPointToRay(mousePosition), out hit))
+            {
+                pressed = hit.collider.gameObject;
+                pressed.SendMessage("OnMouseDown", SendMessageOptions.DontRequireReceiver);
+            }
+            if (mouseUp && pressed)
+            {
+                pressed.SendMessage("OnMouseUp", SendMessageOptions.DontRequireReceiver);
+                pressed = null;
+            }
+        }
+
         internal static void EndFrame() { down.Clear(); mouseDown = false; mouseUp = false; }
-        internal static void Reset() { EndFrame(); mouseHeld = false; mousePosition = Vector3.zero; }
+        internal static void Reset() { EndFrame(); mouseHeld = false; mousePosition = Vector3.zero; pressed = null; }
     }
 }

@@ -83,5 +83,7 @@ namespace UnityEngine
             asset.name = path;
             return asset;
         }
+
+        public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { isDone = true }; }
     }
 }

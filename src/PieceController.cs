@@ -1,0 +1,7 @@
+/*
+ * Whether an offered piece can be picked up now.
+ */
+public enum PieceController {
+	canselected,
+	waitselected
+}
