@@ -7,9 +7,7 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         [NonSerialized] readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
-        [NonSerialized] public readonly List<string> triggers = new List<string>();
         [NonSerialized] public string state = "";
-        public float speed = 1f;
         List<AnimatorEvent> events = new List<AnimatorEvent>();
 
         /// <summary>
@@ -34,8 +32,7 @@ namespace UnityEngine
             }
         }
 
-        public void SetTrigger(string name) { parameters[name] = true; triggers.Add(name); Fire(name); }
-        public void ResetTrigger(string name) { parameters[name] = false; triggers.Remove(name); }
+        public void SetTrigger(string name) { parameters[name] = true; Fire(name); }
         public void SetBool(string name, bool value) { parameters[name] = value; if (value) Fire(name); }
         public void SetInteger(string name, int value) { parameters[name] = value; }
         public void SetFloat(string name, float value) { parameters[name] = value; }

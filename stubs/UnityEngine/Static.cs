@@ -6,10 +6,7 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float realtimeSinceStartup { get { return unscaledTime; } }
         public static int frameCount { get; private set; }
         public static float timeScale = 1f;
 
@@ -18,10 +15,9 @@ namespace UnityEngine
             frameCount++;
             deltaTime = Engine.FrameTime * timeScale;
             time += deltaTime;
-            unscaledTime += Engine.FrameTime;
         }
 
-        internal static void Reset() { deltaTime = 0f; time = 0f; unscaledTime = 0f; frameCount = 0; timeScale = 1f; }
+        internal static void Reset() { deltaTime = 0f; time = 0f; frameCount = 0; timeScale = 1f; }
     }
 
     public static class Debug
@@ -46,7 +42,6 @@ namespace UnityEngine
         static System.Random Source { get { if (random == null) Seed(); return random; } }
         public static int Range(int min, int max) { return max <= min ? min : Source.Next(min, max); }
         public static float Range(float min, float max) { return min + (float)Source.NextDouble() * (max - min); }
-        public static float value { get { return (float)Source.NextDouble(); } }
     }
 
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }

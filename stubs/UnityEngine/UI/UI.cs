@@ -56,7 +56,7 @@ namespace UnityEngine.UI
 
     public class Slider : Selectable
     {
-        public float minValue, maxValue = 1f, value;
+        public float maxValue = 1f, value;
     }
 
     public class Scrollbar : Selectable
@@ -72,7 +72,6 @@ namespace UnityEngine.Events
     {
         System.Collections.Generic.List<Action> listeners = new System.Collections.Generic.List<Action>();
         public void AddListener(Action call) { listeners.Add(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
         public void Invoke() { foreach (Action a in listeners.ToArray()) a(); }
     }
 
@@ -81,7 +80,6 @@ namespace UnityEngine.Events
     {
         System.Collections.Generic.List<Action<T>> listeners = new System.Collections.Generic.List<Action<T>>();
         public void AddListener(Action<T> call) { listeners.Add(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
         public void Invoke(T value) { foreach (Action<T> a in listeners.ToArray()) a(value); }
     }
 }
