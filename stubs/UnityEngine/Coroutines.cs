@@ -24,10 +24,8 @@ namespace UnityEngine
             if (instruction is WaitForSeconds w) resumeAt = Time.time + w.seconds;
         }
 
-        internal bool Ready(bool endOfFrame)
+        internal bool Ready()
         {
-            if (waiting is WaitForEndOfFrame) return endOfFrame;
-            if (endOfFrame) return false;
             switch (waiting)
             {
                 case WaitForSeconds _: return Time.time + 1e-4f >= resumeAt;
@@ -43,8 +41,6 @@ namespace UnityEngine
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
 
     public abstract class CustomYieldInstruction : IEnumerator
     {

@@ -25,8 +25,6 @@ namespace UnityEngine
         public static Func<string, Action> sceneBuilder;
         /// <summary>Called with every object a scene built, prefabs too, before they wake (the host fills placeholders here).</summary>
         public static Action<IEnumerable<GameObject>> sceneBuilt;
-        /// <summary>Every exception a script threw, as Unity logs them; the frame goes on.</summary>
-        public static readonly List<Exception> errors = new List<Exception>();
         public static string activeScene = "";
 
         static Engine()
@@ -39,7 +37,7 @@ namespace UnityEngine
         public static void Reset()
         {
             DestroyObjects(objects.Where(o => o.transform.parent == null).ToArray());
-            objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); invokes.Clear(); timers.Clear(); errors.Clear();
+            objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); invokes.Clear(); timers.Clear();
             pendingScene = null; pendingOperation = null; activeScene = "";
             Time.Reset(); Input.Reset(); Random.Seed(); PlayerPrefs.Reload(); Application.Reset();
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
@@ -86,7 +84,7 @@ namespace UnityEngine
             pendingOperation = op;
         }
 
-        /// <summary>One fixed frame: Start, Update, Invoke, coroutines, LateUpdate, end of frame, destroys, scene load.</summary>
+        /// <summary>One fixed frame: pointer, Start, Update, Invoke, coroutines, destroys, scene load.</summary>
         public static void Frame()
         {
             Time.Advance();
@@ -94,9 +92,7 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Behaviours()) if (b.live && !b.started) RunStart(b);
             foreach (MonoBehaviour b in Behaviours()) if (b.live && b.started) Call(b, "Update", null, false);
             RunTimers();
-            RunCoroutines(false);
-            foreach (MonoBehaviour b in Behaviours()) if (b.live && b.started) Call(b, "LateUpdate", null, false);
-            RunCoroutines(true);
+            RunCoroutines();
             foreach (Object o in destroyQueue.ToArray()) DestroyNow(o);
             destroyQueue.Clear();
             Input.EndFrame();
@@ -227,15 +223,10 @@ namespace UnityEngine
         static object Invoke(object target, MethodInfo m, object[] args)
         {
             try { return m.Invoke(target, args); }
-            catch (TargetInvocationException e) { LogException(e.InnerException); }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
             return null;
         }
 
-        internal static void LogException(Exception e)
-        {
-            errors.Add(e);
-            Debug.LogException(e);
-        }
 
         internal static void Schedule(float time, Action action) { timers.Add(new KeyValuePair<float, Action>(time, action)); }
 
@@ -256,7 +247,7 @@ namespace UnityEngine
             {
                 if (timer.Key > Time.time + 1e-4f) continue;
                 timers.Remove(timer);
-                try { timer.Value(); } catch (Exception e) { LogException(e); }
+                try { timer.Value(); } catch (Exception e) { Debug.LogException(e); }
             }
         }
 
@@ -274,13 +265,13 @@ namespace UnityEngine
             foreach (Coroutine co in coroutines.Where(c => match(c)).ToArray()) { co.done = true; coroutines.Remove(co); }
         }
 
-        static void RunCoroutines(bool endOfFrame)
+        static void RunCoroutines()
         {
             foreach (Coroutine co in coroutines.ToArray())
             {
                 if (co.done || !coroutines.Contains(co)) continue;
                 if (!co.owner || !co.owner.gameObject.activeInHierarchy) { co.done = true; coroutines.Remove(co); continue; }
-                if (co.Ready(endOfFrame)) Step(co);
+                if (co.Ready()) Step(co);
             }
         }
 
@@ -292,7 +283,7 @@ namespace UnityEngine
                 IEnumerator top = co.stack.Peek();
                 bool more;
                 try { more = top.MoveNext(); }
-                catch (Exception e) { LogException(e); more = false; co.stack.Clear(); }
+                catch (Exception e) { Debug.LogException(e); more = false; co.stack.Clear(); }
                 if (!more) { co.stack.Pop(); if (co.stack.Count == 0) break; continue; }
                 object wait = top.Current;
                 if (wait is IEnumerator nested) { co.stack.Push(nested); continue; }

@@ -10,7 +10,7 @@ namespace UnityEngine
     {
         static Dictionary<string, JsonElement> values;
 
-        public static string FilePath
+        static string FilePath
         {
             get
             {
