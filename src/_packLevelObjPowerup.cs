@@ -1,6 +1,6 @@
 /*
  * What the loot reads of a level's definition row, whichever of the six level tables it comes
- * from: the gold and pearl values.
+ * from: the gold and pearl values. The world 3 and side-path rows are kinds of the world 1 rows.
  */
 using Google2u;
 
@@ -17,8 +17,5 @@ public class _packLevelObjPowerup {
 
 	public static implicit operator _packLevelObjPowerup (LordariaLevels_mundo1Row _row) { return _row == null ? null : Pack (_row._valor_gold, _row._valor_pearl); }
 	public static implicit operator _packLevelObjPowerup (LordariaLevels_mundo2Row _row) { return _row == null ? null : Pack (_row._valor_gold, _row._valor_pearl); }
-	public static implicit operator _packLevelObjPowerup (LordariaLevels_mundo3Row _row) { return _row == null ? null : Pack (_row._valor_gold, _row._valor_pearl); }
 	public static implicit operator _packLevelObjPowerup (LordariaLevels_mundo1_adjacencysRow _row) { return _row == null ? null : Pack (_row._valor_gold, _row._valor_pearl); }
-	public static implicit operator _packLevelObjPowerup (LordariaLevels_mundo2_adjacencysRow _row) { return _row == null ? null : Pack (_row._valor_gold, _row._valor_pearl); }
-	public static implicit operator _packLevelObjPowerup (LordariaLevels_mundo3_adjacencysRow _row) { return _row == null ? null : Pack (_row._valor_gold, _row._valor_pearl); }
 }
