@@ -135,8 +135,8 @@ namespace Google2u
 			Add("mission_6", "Break 2 lines at once");
 			Add("mission_7", "Break 3 lines at once");
 			Add("mission_8", "Break 4 lines at once");
-			Add("mission_9", "Lose no thin blocks");
-			Add("mission_10", "Break every thin block");
+			Add("mission_9", "Cover no thin block");
+			Add("mission_10", "Cover every thin block");
 			Add("mission_11", "Make an Ultra Lordaria");
 			Add("mission_12", "Make 5 perfect matches in a row");
 			Add("mission_13", "Make 15 perfect matches in a row");

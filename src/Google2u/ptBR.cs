@@ -135,8 +135,8 @@ namespace Google2u
 			Add("mission_6", "Quebre 2 linhas de uma vez");
 			Add("mission_7", "Quebre 3 linhas de uma vez");
 			Add("mission_8", "Quebre 4 linhas de uma vez");
-			Add("mission_9", "Não perca nenhum bloco fino");
-			Add("mission_10", "Quebre todos os blocos finos");
+			Add("mission_9", "Não cubra nenhum bloco fino");
+			Add("mission_10", "Cubra todos os blocos finos");
 			Add("mission_11", "Faça um Ultra Lordaria");
 			Add("mission_12", "Faça 5 encaixes perfeitos seguidos");
 			Add("mission_13", "Faça 15 encaixes perfeitos seguidos");
