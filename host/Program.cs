@@ -41,13 +41,14 @@ public static class Commands
             case "move": Input.Pointer(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture), null); Frame(); break;
             case "release": Input.Pointer(Input.mousePosition.x, Input.mousePosition.y, false); Frame(); break;
             case "show": Show(arg); break;
+            case "state": State(arg); break;
             case "prefs": Prefs(arg); break;
             case "scene": Console.WriteLine("scene " + Engine.activeScene); break;
             case "pause": Message("OnApplicationPause", true); Frame(); break;
             case "resume": Message("OnApplicationPause", false); Frame(); break;
             case "quit": Application.Quit(); break;
             default:
-                Console.WriteLine("commands: wait S | call [OBJECT] Type.Method [args] | key NAME | press X Y | move X Y | release | show [WORD] | prefs [WORD] | scene | pause | resume | quit");
+                Console.WriteLine("commands: wait S | call [OBJECT] Type.Method [args] | key NAME | press X Y | move X Y | release | show [WORD] | state OBJECT | prefs [WORD] | scene | pause | resume | quit");
                 return false;
         }
         return true;
@@ -88,13 +89,23 @@ public static class Commands
         if (objectName != null) words.RemoveAt(0);
         string[] target = words[0].Split('.');
         string[] args = words.Skip(1).ToArray();
+        if (words[0] == "GameObject.SetActive")
+        {
+            // A button that Unity wires to GameObject.SetActive: opens or closes that window or popup.
+            GameObject[] named = Named(objectName);
+            if (named.Length != 1) throw new Exception((named.Length == 0 ? "no object " : "several objects ") + objectName);
+            named[0].SetActive(bool.Parse(args[0]));
+            return;
+        }
         var found = Engine.SceneObjects()
-            .Where(go => objectName == null || go.name == objectName || Path(go).EndsWith("/" + objectName))
+            .Where(go => objectName == null || Is(go, objectName))
             .SelectMany(go => go.GetComponents<Component>()).Where(c => c.GetType().Name == target[0]).ToList();
         if (found.Count == 0) throw new Exception("no active " + target[0] + (objectName == null ? "" : " on " + objectName));
         if (found.Count > 1 && objectName == null)
             throw new Exception("several " + target[0] + ": " + string.Join(", ", found.Select(c => Path(c.gameObject))) + "; name one");
         Component component = found[0];
+        Selectable button = component.GetComponent<Selectable>();
+        if (button != null && !button.interactable) throw new Exception(Path(component.gameObject) + " is not interactable");
         MethodInfo m = Method(component.GetType(), target[1], args.Length) ?? throw new Exception("no method " + words[0] + " with " + args.Length + " arguments");
         ParameterInfo[] ps = m.GetParameters();
         object[] values = ps.Select((p, i) => Parse(args[i], p.ParameterType)).ToArray();
@@ -143,6 +154,33 @@ public static class Commands
                 string line = Path(go) + ": " + text.text;
                 if (word == null || line.IndexOf(word, StringComparison.OrdinalIgnoreCase) >= 0) Console.WriteLine(line);
             }
+    }
+
+    static GameObject[] Named(string name)
+    {
+        return Engine.SceneObjects(true).Where(go => Is(go, name)).ToArray();
+    }
+
+    /// <summary>Whether the object goes by that name, or by that path or the end of its path.</summary>
+    public static bool Is(GameObject go, string name)
+    {
+        string path = Path(go);
+        return go.name == name || path == name || path.EndsWith("/" + name);
+    }
+
+    /// <summary>state OBJECT: whether it is active, its buttons' interactable, and the parameters its Animator was given.</summary>
+    static void State(string name)
+    {
+        GameObject[] named = Named(name);
+        if (named.Length == 0) throw new Exception("no object " + name);
+        foreach (GameObject go in named)
+        {
+            var parts = new List<string> { go.activeInHierarchy ? "active" : "inactive" };
+            parts.AddRange(go.GetComponents<Selectable>().Select(b => b.GetType().Name + " interactable " + b.interactable));
+            Animator animator = go.GetComponent<Animator>();
+            if (animator != null) parts.Add("Animator " + string.Join(" ", animator.Parameters().Select(p => p.Key + "=" + p.Value)));
+            Console.WriteLine(Path(go) + ": " + string.Join(", ", parts));
+        }
     }
 
     static void Prefs(string word)

@@ -1,4 +1,6 @@
-// Stand-in for the sound toolkit's AudioController: keeps which ids play and each category's volume and pause state; no sound.
+// Stand-in for the sound toolkit's AudioController: keeps which ids play and each category's volume and pause state, and
+// prints each sound played and each volume set; no sound.
+using System;
 using System.Collections.Generic;
 
 public static class AudioController
@@ -7,13 +9,14 @@ public static class AudioController
     static readonly Dictionary<string, float> volumes = new Dictionary<string, float>();
     static readonly HashSet<string> paused = new HashSet<string>();
 
-    public static void Play(string audioID) { playing.Add(audioID); }
+    public static void Play(string audioID) { playing.Add(audioID); Console.WriteLine("Audio play " + audioID); }
     public static bool IsPlaying(string audioID) { return playing.Contains(audioID); }
     public static void Stop(string audioID) { playing.Remove(audioID); }
     public static void StopAll() { playing.Clear(); }
-    public static void SetCategoryVolume(string category, float volume) { volumes[category] = volume; }
+    public static void SetCategoryVolume(string category, float volume) { volumes[category] = volume; Console.WriteLine("Audio volume " + category + " " + volume); }
     public static float GetCategoryVolume(string category) { float v; return volumes.TryGetValue(category, out v) ? v : 1f; }
     public static void PauseCategory(string category, float fadeOut) { paused.Add(category); }
     public static void UnpauseCategory(string category, float fadeIn) { paused.Remove(category); }
     public static bool IsCategoryPaused(string category) { return paused.Contains(category); }
+    internal static void Reset() { playing.Clear(); volumes.Clear(); paused.Clear(); }
 }

@@ -49,6 +49,9 @@ namespace Facebook.Unity
             onInitComplete();
         }
 
+        /// <summary>A new start of the player: the SDK is not initialised and nobody is logged in yet.</summary>
+        internal static void Reset() { IsInitialized = false; AccessToken.CurrentAccessToken = null; }
+
         public static void ActivateApp() { Console.WriteLine("Facebook activate app"); }
 
         public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)

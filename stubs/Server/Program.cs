@@ -1,6 +1,7 @@
 // Stand-in for the game's web service: answers the calls of DatabaseAcess under /ws/ on 127.0.0.1, from what earlier calls
 // stored (players, scores, levels, friends), kept while it runs. It takes the proxy form of a request too, so the game's own
 // address can stay as it is with http_proxy pointing here. Port: the first argument, else LORDARIA_SERVER_PORT, else 8642.
+// Its clock is this machine's, set ahead by LORDARIA_SERVER_AHEAD (a time span: "1" a day, "00:16" sixteen minutes).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -21,6 +22,7 @@ public static class Program
 {
     static readonly object gate = new object();
     static readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
+    static readonly TimeSpan ahead = TimeSpan.Parse(Environment.GetEnvironmentVariable("LORDARIA_SERVER_AHEAD") ?? "0", CultureInfo.InvariantCulture);
     static readonly Dictionary<(string player, string leve, string mund), int> scores = new Dictionary<(string, string, string), int>();
 
     public static void Main(string[] args)
@@ -46,7 +48,7 @@ public static class Program
     static Dictionary<string, object> Handle(string call, Func<string, string> field)
     {
         if (call == "relogio")
-            return new Dictionary<string, object> { { "error", 0 }, { "time", DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) } };
+            return new Dictionary<string, object> { { "error", 0 }, { "time", (DateTime.Now + ahead).ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) } };
         if (call == "cadastrarjogador")
         {
             Player known = field("fabe") == "" ? null : players.Values.FirstOrDefault(p => p.fabe == field("fabe"));

@@ -41,6 +41,9 @@ namespace UnityEngine
         public float GetFloat(string name) { object v; return parameters.TryGetValue(name, out v) && v is float f ? f : 0f; }
         public void Play(string stateName) { state = stateName; Fire(stateName); }
 
+        /// <summary>Host side: every parameter given so far, with its value, so the host can print it.</summary>
+        public IEnumerable<KeyValuePair<string, object>> Parameters() { return parameters; }
+
         sealed class AnimatorEvent
         {
             public string on, method;

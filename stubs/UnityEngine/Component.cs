@@ -51,7 +51,7 @@ namespace UnityEngine
             }
         }
 
-        public bool isActiveAndEnabled { get { return live; } }
+        public bool isActiveAndEnabled { get { return enabledValue && owner.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour

@@ -39,11 +39,11 @@ namespace UnityEngine
             DestroyObjects(objects.Where(o => o.transform.parent == null).ToArray());
             objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); invokes.Clear(); timers.Clear();
             pendingScene = null; pendingOperation = null; activeScene = "";
-            Time.Reset(); Input.Reset(); Random.Seed(); PlayerPrefs.Reload(); Application.Reset();
+            Time.Reset(); Input.Reset(); Random.Seed(); PlayerPrefs.Reload(); Application.Reset(); AudioController.Reset(); Facebook.Unity.FB.Reset();
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         }
 
-        public static GameObject[] SceneObjects() { return objects.Where(o => o.activeInHierarchy).ToArray(); }
+        public static GameObject[] SceneObjects(bool includeInactive = false) { return objects.Where(o => includeInactive || o.activeInHierarchy).ToArray(); }
 
         /// <summary>Builds a scene now: unloads the current one, builds, fills, wakes. Returns false when there is no builder.</summary>
         public static bool LoadScene(string name)

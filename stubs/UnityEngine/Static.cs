@@ -55,7 +55,8 @@ namespace UnityEngine
         {
             get { return Environment.GetEnvironmentVariable("LORDARIA_OFFLINE") == "1" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork; }
         }
-        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
+        /// <summary>The game runs as its Android build.</summary>
+        public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
         public static bool isQuitting { get; private set; }
         public static void OpenURL(string url) { Console.WriteLine("OpenURL " + url); }
