@@ -98,7 +98,7 @@ public class DailyRewardUI : MonoBehaviour {
         switch (_index)
         {
             case 1:
-                return "txt_prizegold";
+                return "energy1_title";
 
             case 2:
                 return "txt_prizegold";

@@ -217,7 +217,7 @@ public class Energy : MonoBehaviour
                 }
                 if (_time >= _olddate) {
 
-                    SaveLoadLordaria.SetNextEnergyBonus(_time.AddMinutes(3));
+                    SaveLoadLordaria.SetNextEnergyBonus(_time.AddMinutes(minutes));
                     GainEnergy(1);
 
                     if (levelman != null)
@@ -292,6 +292,7 @@ public class Energy : MonoBehaviour
         {
             onceStart = true;
             StopAllCoroutines();
+            StartTimers();
         }
         else
         {

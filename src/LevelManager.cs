@@ -633,7 +633,7 @@ public class LevelManager : MonoBehaviour
         {
             var levelcomp = _arrayBtn[i].GetComponent<LevelComponent>();
             //Checagem de ultimo elemento a ser aberto
-            if (i == SaveLoadLordaria.GetMaxLevel(pathLetter, _world) - 1)
+            if (i == SaveLoadLordaria.GetMaxLevel(pathLetter, _world) - 1 && SaveLoadLordaria.GetCooldownLevel(levelcomp.world, levelcomp.levelnum, levelcomp.letterPath) == null)
             {
                 StartCoroutine(UnlockLastLevel(_arrayBtn[i], true));
             }

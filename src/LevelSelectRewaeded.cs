@@ -65,9 +65,7 @@ public class LevelSelectRewaeded: MonoBehaviour {
     bool CheckTime(DateTime dateTime)
     {
 
-        DateTime start = DateTime.Parse(SaveLoadLordaria.GetAdvTimerLevelSelect());
-        
-		DateTime end = start.AddMinutes(15);
+		DateTime end = DateTime.Parse(SaveLoadLordaria.GetAdvTimerLevelSelect());
 
         if (end < dateTime)
         {

@@ -21,7 +21,7 @@ namespace Google2u
 
 		private DailyRewardSheet()
 		{
-			names.Add("Day1"); Rows.Add(new DailyRewardSheetRow("Day1", "1", "100"));
+			names.Add("Day1"); Rows.Add(new DailyRewardSheetRow("Day1", "1", "10"));
 			names.Add("Day2"); Rows.Add(new DailyRewardSheetRow("Day2", "7", "2"));
 			names.Add("Day3"); Rows.Add(new DailyRewardSheetRow("Day3", "4", "1"));
 			names.Add("Day4"); Rows.Add(new DailyRewardSheetRow("Day4", "2", "200"));
@@ -31,7 +31,7 @@ namespace Google2u
 			names.Add("Day8"); Rows.Add(new DailyRewardSheetRow("Day8", "9", "1"));
 			names.Add("Day9"); Rows.Add(new DailyRewardSheetRow("Day9", "5", "1"));
 			names.Add("Day10"); Rows.Add(new DailyRewardSheetRow("Day10", "6", "1"));
-			names.Add("Day11"); Rows.Add(new DailyRewardSheetRow("Day11", "1,4", "300,1"));
+			names.Add("Day11"); Rows.Add(new DailyRewardSheetRow("Day11", "1,4", "10,1"));
 			names.Add("Day12"); Rows.Add(new DailyRewardSheetRow("Day12", "7", "10"));
 			names.Add("Day13"); Rows.Add(new DailyRewardSheetRow("Day13", "3,5", "1,1"));
 			names.Add("Day14"); Rows.Add(new DailyRewardSheetRow("Day14", "2,7", "500,10"));

@@ -1,6 +1,11 @@
-// Test helper: a fresh engine with its own PlayerPrefs file, the console captured, frames run as the host runs them.
+// Test helper: a fresh engine with its own PlayerPrefs file, the console captured, frames run as the host runs them, and the
+// web service stand-in started on demand.
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
@@ -11,12 +16,28 @@ public abstract class Game : IDisposable
     readonly string prefs = Path.Combine(Path.GetTempPath(), "lordaria-test-" + Guid.NewGuid() + ".json");
     readonly TextWriter console = Console.Out;
     protected readonly StringWriter output = new StringWriter();
+    Process server;
 
     protected Game()
     {
         Environment.SetEnvironmentVariable("LORDARIA_PREFS", prefs);
         Console.SetOut(output);
         Engine.Reset();
+    }
+
+    /// <summary>Starts the web service stand-in with its clock set ahead of this machine's by the given span, and points http_proxy at it.</summary>
+    protected void StartServer(string ahead = "0")
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        string dll = Path.Combine(AppContext.BaseDirectory.Replace(Path.Combine("tests", "Lordaria.Tests"), Path.Combine("stubs", "Server")), "Server.dll");
+        var start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port) { RedirectStandardOutput = true };
+        start.Environment["LORDARIA_SERVER_AHEAD"] = ahead;
+        server = Process.Start(start);
+        server.StandardOutput.ReadLine();
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
     }
 
     /// <summary>A new start of the player: every object dropped, PlayerPrefs read again from the file.</summary>
@@ -34,10 +55,21 @@ public abstract class Game : IDisposable
 
     protected static void Wait(float seconds) { Commands.Wait(seconds); }
 
+    /// <summary>Typed commands, one a line, as a user types them into the host.</summary>
+    protected static void Type(params string[] lines) { foreach (string line in lines) Assert.True(Commands.Run(line), line); }
+
     protected static T Find<T>() where T : UnityEngine.Object { return UnityEngine.Object.FindObjectOfType<T>(); }
+
+    /// <summary>The scene's object of that name or path end, active or not.</summary>
+    protected static GameObject Named(string name) { return Engine.SceneObjects(true).Single(go => Commands.Is(go, name)); }
 
     public virtual void Dispose()
     {
+        if (server != null)
+        {
+            Environment.SetEnvironmentVariable("http_proxy", null);
+            server.Kill();
+        }
         Engine.Reset();
         Console.SetOut(console);
         File.Delete(prefs);

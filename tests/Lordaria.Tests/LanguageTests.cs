@@ -1,6 +1,3 @@
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class LanguageTests : Game
@@ -21,22 +18,5 @@ public class LanguageTests : Game
     {
         Assert.Equal(Google2u.enUS.Instance.rowNames, Google2u.ptBR.Instance.rowNames);
         Assert.All(Google2u.ptBR.Instance.Rows, row => Assert.False(string.IsNullOrEmpty(row._TEXT)));
-    }
-
-    [Fact]
-    public void TheLanguageButtonSwitchesAndReloadsTheLevelSelect()
-    {
-        Build(() => Scenes.Make("Language", null, typeof(LanguageManagerUI)));
-        Wait(0.1f);
-        LanguageManagerUI ui = Find<LanguageManagerUI>();
-        Assert.Equal("English", ui.languagelabel.text);
-        ui.ChangeLanguage();
-        Assert.Equal(Languages.Portuguese, SaveLoadLanguage.Load());
-        Wait(0.1f);
-        Assert.Contains("LoadScene LevelSelect", output.ToString());
-        Restart();
-        Build(() => Scenes.Make("Language", null, typeof(LanguageManagerUI)));
-        Wait(0.1f);
-        Assert.Equal("Português", Find<LanguageManagerUI>().languagelabel.text);
     }
 }

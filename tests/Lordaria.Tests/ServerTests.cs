@@ -1,34 +1,11 @@
 using System;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
 /// <summary>The game's server calls, against the web service stand-in started here, with http_proxy pointing at it.</summary>
 public class ServerTests : Game
 {
-    readonly Process server;
-
-    public ServerTests()
-    {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        string dll = Path.Combine(AppContext.BaseDirectory.Replace(Path.Combine("tests", "Lordaria.Tests"), Path.Combine("stubs", "Server")), "Server.dll");
-        server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port) { RedirectStandardOutput = true });
-        server.StandardOutput.ReadLine();
-        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
-    }
-
-    public override void Dispose()
-    {
-        Environment.SetEnvironmentVariable("http_proxy", null);
-        server.Kill();
-        base.Dispose();
-    }
+    public ServerTests() { StartServer(); }
 
     static DatabaseAcess Db { get { return DatabaseAcess.instance; } }
 
