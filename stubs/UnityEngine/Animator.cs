@@ -25,7 +25,7 @@ namespace UnityEngine
             {
                 if (e.on != on) continue;
                 AnimatorEvent ev = e;
-                Engine.Schedule(Time.time + e.delay, () =>
+                Engine.Schedule(Time.exact + e.delay, () =>
                 {
                     if (this && gameObject.activeInHierarchy) gameObject.SendMessage(ev.method, ev.parameter, SendMessageOptions.DontRequireReceiver);
                 });

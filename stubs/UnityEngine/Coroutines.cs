@@ -16,19 +16,19 @@ namespace UnityEngine
         internal bool done;
         internal int lastFrame;
         object waiting;
-        float resumeAt;
+        double resumeAt;
 
         internal void Wait(object instruction)
         {
             waiting = instruction;
-            if (instruction is WaitForSeconds w) resumeAt = Time.time + w.seconds;
+            if (instruction is WaitForSeconds w) resumeAt = Time.exact + w.seconds;
         }
 
         internal bool Ready()
         {
             switch (waiting)
             {
-                case WaitForSeconds _: return Time.time + 1e-4f >= resumeAt;
+                case WaitForSeconds _: return Time.exact + 1e-4 >= resumeAt;
                 case Coroutine other: return other.done;
                 case AsyncOperation op: return op.isDone;
                 default: return Time.frameCount > lastFrame;

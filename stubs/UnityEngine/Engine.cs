@@ -15,7 +15,7 @@ namespace UnityEngine
         internal static readonly List<Object> destroyQueue = new List<Object>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<InvokeCall> invokes = new List<InvokeCall>();
-        static readonly List<KeyValuePair<float, Action>> timers = new List<KeyValuePair<float, Action>>();
+        static readonly List<KeyValuePair<double, Action>> timers = new List<KeyValuePair<double, Action>>();
         internal static bool loading, cloning;
         internal static readonly List<GameObject> built = new List<GameObject>();
         static string pendingScene;
@@ -228,24 +228,24 @@ namespace UnityEngine
         }
 
 
-        internal static void Schedule(float time, Action action) { timers.Add(new KeyValuePair<float, Action>(time, action)); }
+        internal static void Schedule(double time, Action action) { timers.Add(new KeyValuePair<double, Action>(time, action)); }
 
         internal static void AddInvoke(MonoBehaviour owner, string method, float time, float repeat)
         {
-            invokes.Add(new InvokeCall { owner = owner, method = method, time = Time.time + time, repeat = repeat });
+            invokes.Add(new InvokeCall { owner = owner, method = method, time = Time.exact + time, repeat = repeat });
         }
 
         static void RunTimers()
         {
             foreach (InvokeCall call in invokes.ToArray())
             {
-                if (call.time > Time.time + 1e-4f || !invokes.Contains(call)) continue;
+                if (call.time > Time.exact + 1e-4 || !invokes.Contains(call)) continue;
                 if (call.repeat > 0f) call.time += call.repeat; else invokes.Remove(call);
                 if (call.owner) Call(call.owner, call.method, null, false);
             }
             foreach (var timer in timers.ToArray())
             {
-                if (timer.Key > Time.time + 1e-4f) continue;
+                if (timer.Key > Time.exact + 1e-4) continue;
                 timers.Remove(timer);
                 try { timer.Value(); } catch (Exception e) { Debug.LogException(e); }
             }
@@ -299,6 +299,7 @@ namespace UnityEngine
     {
         public MonoBehaviour owner;
         public string method;
-        public float time, repeat;
+        public double time;
+        public float repeat;
     }
 }

@@ -9,15 +9,18 @@ namespace UnityEngine
         public static float time { get; private set; }
         public static int frameCount { get; private set; }
         public static float timeScale = 1f;
+        /// <summary>The time kept in double, so that waits stay exact however long a run lasts.</summary>
+        internal static double exact;
 
         internal static void Advance()
         {
             frameCount++;
             deltaTime = Engine.FrameTime * timeScale;
-            time += deltaTime;
+            exact += deltaTime;
+            time = (float)exact;
         }
 
-        internal static void Reset() { deltaTime = 0f; time = 0f; frameCount = 0; timeScale = 1f; }
+        internal static void Reset() { deltaTime = 0f; time = 0f; exact = 0; frameCount = 0; timeScale = 1f; }
     }
 
     public static class Debug
