@@ -48,7 +48,7 @@ namespace UnityEngine
     }
 
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum RuntimePlatform { WindowsEditor, LinuxPlayer, Android, IPhonePlayer }
+    public enum RuntimePlatform { Android, IPhonePlayer }
     public enum SystemLanguage { English, Portuguese }
 
     public static class Application

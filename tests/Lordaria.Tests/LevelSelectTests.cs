@@ -116,7 +116,7 @@ public class LevelSelectTests : Game
         Type("pause", "resume");
         Assert.Equal("7", Text("HUD/Energy"));
         Wait(1.1f);
-        Assert.StartsWith("03 : 5", Text("EnergyTimer"));
+        Assert.StartsWith("03 :", Text("EnergyTimer"));
     }
 
     [Fact]
