@@ -42,13 +42,14 @@ public static class Commands
             case "release": Input.Pointer(Input.mousePosition.x, Input.mousePosition.y, false); Frame(); break;
             case "show": Show(arg); break;
             case "state": State(arg); break;
+            case "where": Where(); break;
             case "prefs": Prefs(arg); break;
             case "scene": Console.WriteLine("scene " + Engine.activeScene); break;
             case "pause": Message("OnApplicationPause", true); Frame(); break;
             case "resume": Message("OnApplicationPause", false); Frame(); break;
             case "quit": Application.Quit(); break;
             default:
-                Console.WriteLine("commands: wait S | call [OBJECT] Type.Method [args] | key NAME | press X Y | move X Y | release | show [WORD] | state OBJECT | prefs [WORD] | scene | pause | resume | quit");
+                Console.WriteLine("commands: wait S | call [OBJECT[#N]] Type.Method [args] | key NAME | press X Y | move X Y | release | show [WORD] | state OBJECT | where | prefs [WORD] | scene | pause | resume | quit");
                 return false;
         }
         return true;
@@ -97,9 +98,12 @@ public static class Commands
             named[0].SetActive(bool.Parse(args[0]));
             return;
         }
+        // OBJECT#N names the N-th of several objects of that name, in scene order.
+        int nth = objectName != null && objectName.Contains('#') ? int.Parse(objectName.Substring(objectName.LastIndexOf('#') + 1)) : 1;
+        if (nth > 1 || objectName?.EndsWith("#1") == true) objectName = objectName.Substring(0, objectName.LastIndexOf('#'));
         var found = Engine.SceneObjects()
             .Where(go => objectName == null || Is(go, objectName))
-            .SelectMany(go => go.GetComponents<Component>()).Where(c => c.GetType().Name == target[0]).ToList();
+            .SelectMany(go => go.GetComponents<Component>()).Where(c => c.GetType().Name == target[0]).Skip(nth - 1).ToList();
         if (found.Count == 0) throw new Exception("no active " + target[0] + (objectName == null ? "" : " on " + objectName));
         if (found.Count > 1 && objectName == null)
             throw new Exception("several " + target[0] + ": " + string.Join(", ", found.Select(c => Path(c.gameObject))) + "; name one");
@@ -146,10 +150,11 @@ public static class Commands
         return path;
     }
 
+    /// <summary>show [WORD]: every active Text that shows something, by object path.</summary>
     static void Show(string word)
     {
         foreach (GameObject go in Engine.SceneObjects())
-            foreach (Text text in go.GetComponents<Text>())
+            foreach (Text text in go.GetComponents<Text>().Where(t => !string.IsNullOrEmpty(t.text)))
             {
                 string line = Path(go) + ": " + text.text;
                 if (word == null || line.IndexOf(word, StringComparison.OrdinalIgnoreCase) >= 0) Console.WriteLine(line);
@@ -181,6 +186,36 @@ public static class Commands
             if (animator != null) parts.Add("Animator " + string.Join(" ", animator.Parameters().Select(p => p.Key + "=" + p.Value)));
             Console.WriteLine(Path(go) + ": " + string.Join(", ", parts));
         }
+    }
+
+    /// <summary>
+    /// where: the screen points of play. For each piece: where to press it, and its blocks in cells from the block that
+    /// the pointer leads. For each cell of the tower's front face: what it holds, and where the pointer puts that block
+    /// over it (the piece follows 120 pixels above the pointer). For the buttons a dragged piece can pass over: where
+    /// they are. Cells are seen as they are now: during a drag the tower faces the camera and the camera is closer.
+    /// </summary>
+    static void Where()
+    {
+        Camera camera = Camera.main; Console.WriteLine("cam " + camera.transform.position.x + " " + camera.transform.position.y + " " + camera.transform.position.z);
+        Func<Vector3, string> screen = p => { Vector3 s = camera.WorldToScreenPoint(p); return Math.Round(s.x) + " " + Math.Round(s.y); };
+        foreach (Piece piece in Engine.SceneObjects().Select(go => go.GetComponent<Piece>()).Where(p => p != null))
+        {
+            float unit = Math.Abs(piece.transform.localScale.y) / Scenes.PieceScale;
+            Vector3 first = piece.pieces[0].transform.position;
+            var blocks = piece.pieces.Select(b => (b.transform.position - first) / unit).Select(v => Math.Round(v.x) + " " + Math.Round(v.y));
+            Console.WriteLine("piece " + Path(piece.gameObject) + ": press " + screen(piece.GetComponentInChildren<PieceGroup>().transform.position) + ", blocks " + string.Join(", ", blocks));
+        }
+        TowerConstruct tower = UnityEngine.Object.FindObjectOfType<TowerConstruct>();
+        float dragged = UnityEngine.Object.FindObjectOfType<PieceManager>().spawnpieces[0].position.z - 5f;
+        foreach (Slot slot in tower.transform.GetChild(tower.currentFace).GetComponentsInChildren<Slot>(false))
+        {
+            bool held = slot.GetComponent<Renderer>().enabled;
+            string what = !held ? "empty" : slot.type == 2 ? "thin" : slot.type == 4 ? "bomb " + slot.bombcooldown : slot.type == 11 ? "gold" : slot.type == 12 ? "pearl" : slot.type == 13 ? "energy" : slot.type == 14 ? "magic wand" : "block";
+            Vector3 at = camera.WorldToScreenPoint(new Vector3(slot.transform.position.x, slot.transform.position.y, dragged));
+            Console.WriteLine("cell " + Path(slot.gameObject) + ": lane " + slot.lane + " column " + slot.column + " " + what + ", drop " + Math.Round(at.x) + " " + Math.Round(at.y - 120f));
+        }
+        foreach (BoxCollider box in Engine.SceneObjects().SelectMany(go => go.GetComponents<BoxCollider>()).Where(b => b.tag.StartsWith("BTN_")))
+            Console.WriteLine("button " + Path(box.transform.parent.gameObject) + ": " + screen(box.transform.position));
     }
 
     static void Prefs(string word)

@@ -12,6 +12,7 @@ public static class Scenes
     {
         { "CG_Cena", CG_Cena },
         { "LevelSelect", LevelSelect },
+        { "GamePlay", GamePlay },
     };
 
     /// <summary>Hooks the builders into the engine and loads the first scene.</summary>
@@ -184,6 +185,277 @@ public static class Scenes
         StoreUIComponent item = Make("TimeEnergy", store.transform, typeof(StoreUIComponent), typeof(Animator), typeof(Button)).GetComponent<StoreUIComponent>();
         item.prefabID = "timeenergy";
         item.animator = item.GetComponent<Animator>();
+    }
+
+    // The shapes of the pieces, in cells from the piece's pivot block; a picked piece is scaled by 1.42, so its blocks
+    // lie 1/1.42 apart to stand one cell apart on the tower.
+    static readonly Dictionary<PrefabsEnum, float[]> shapes = new Dictionary<PrefabsEnum, float[]>
+    {
+        { PrefabsEnum.CrossPiece, new float[] { 0, 0, -1, 0, 1, 0, 0, 1, 0, -1 } },
+        { PrefabsEnum.ISmallPiece, new float[] { 0, 0, 0, 1, 0, 2 } },
+        { PrefabsEnum.LinePiece, new float[] { 0, 0, 0, 1, 0, 2, 0, 3 } },
+        { PrefabsEnum.LPiece, new float[] { 0, 0, 0, 1, 0, 2, 1, 0 } },
+        { PrefabsEnum.LSmallPiece, new float[] { 0, 0, 0, 1, 1, 0 } },
+        { PrefabsEnum.QuadFourPiece, new float[] { 0, 0, 1, 0, 0, 1, 1, 1 } },
+        { PrefabsEnum.SingleQuadPiece, new float[] { 0, 0 } },
+        { PrefabsEnum.TPiece, new float[] { 0, 0, -1, 0, 1, 0, 0, -1 } },
+        { PrefabsEnum.ZPiece, new float[] { 0, 0, -1, 0, 0, -1, 1, -1 } },
+    };
+
+    public const float PieceScale = 1.42f;
+
+    // A level in play: the party, the tower built from the level's table, the pieces offered in three bubbles below it,
+    // the HUD (life, score, missions, rotate buttons and bubbles, pause), combos, the result window with the loot, the
+    // dialogues and tips, the store panel. The camera looks along +z at the tower's front face; a dragged piece is
+    // 1 unit in front of the cells.
+    static void GamePlay()
+    {
+        GameObject stats = Make("PlayerStatsLordaria", null, typeof(PlayerStatsLordaria), typeof(Buddies));
+        stats.GetComponent<Buddies>().charimage = Make("Image", stats.transform, typeof(GradientImage)).GetComponent<GradientImage>();
+
+        GameObject manager = Make("GameManager", null, typeof(GameManager), typeof(Animator), typeof(CurrentWindowManager), typeof(ChartboostManager),
+            typeof(GPAchievmentsManager), typeof(Missions), typeof(Loot), typeof(PowerUps), typeof(Inventory), typeof(Feedbackfx));
+        GameManager game = manager.GetComponent<GameManager>();
+        // The party's close clip ends by starting the level.
+        Animator partyClose = manager.GetComponent<Animator>();
+        partyClose.AddEvent("Close", 1f, "StartGame");
+        Make("Fade", null, typeof(Fade), typeof(Animator)).GetComponent<Fade>().waitoverlay = Hidden("Loading", null);
+
+        Party party = Hidden("Party", null, typeof(Party)).GetComponent<Party>();
+        game.PartyUI = party.gameObject;
+        party.playbtn = partyClose;
+        partyClose.AddActive("Close", 1f, party.gameObject, false);
+        party.partybtn = Make("Play", party.transform, typeof(Button)).GetComponent<Button>();
+        party.slotstatus = Make("Slot", party.transform, typeof(PartySlot), typeof(Animator)).GetComponent<PartySlot>();
+        party.buddyfoto = new[] { Make("Photo", party.slotstatus.transform, typeof(GradientImage)).GetComponent<GradientImage>() };
+        party.spritedefault = new Sprite { name = "empty slot" };
+        BuddiesManager list = Make("Buddies", party.transform, typeof(BuddiesManager)).GetComponent<BuddiesManager>();
+        party.buddiemanager = list;
+        list.listcontent = Make("List", list.transform).transform;
+        list.buddyPrefab = Engine.MakePrefab(Make("Buddy", null, typeof(Buddies), typeof(Button), typeof(Animator)));
+        Buddies entry = list.buddyPrefab.GetComponent<Buddies>();
+        entry.charimage = Make("Image", entry.transform, typeof(GradientImage)).GetComponent<GradientImage>();
+        entry.buddyanim = entry.GetComponent<Animator>();
+        Make("Entry", party.transform, typeof(EntryParty), typeof(Animator));
+
+        // The tower: four faces turned a quarter apart, so that face f is in front when the tower is turned 90·f.
+        TowerConstruct tower = Make("Tower", null, typeof(TowerConstruct)).GetComponent<TowerConstruct>();
+        string[] faces = { "East", "South", "North", "West" };
+        for (int f = 0; f < 4; f++) Make(faces[f], tower.transform).transform.localRotation = Quaternion.Euler(new Vector3(0f, -90f * f, 0f));
+        tower.curve = iTween.EaseType.linear;
+        GameObject lane = Engine.MakePrefab(Make("Lane", null, typeof(PillarLane), typeof(Animator)));
+        lane.GetComponent<Animator>().AddEvent("destroy", 0.5f, "DestroyLane");
+        for (int k = 0; k < 4; k++)
+        {
+            GameObject cell = Make("Cell" + k, lane.transform, typeof(Slot), typeof(Renderer), typeof(BoxCollider), typeof(Animator));
+            cell.tag = "Slot";
+            cell.transform.localPosition = new Vector3(k - 1.5f, 0f, -2f);
+            Slot slot = cell.GetComponent<Slot>();
+            slot.highlight = Hidden("Highlight", cell.transform);
+            slot.scoreline = Hidden("ScoreLine", cell.transform);
+            slot.scorelabel = Label("Score", slot.scoreline.transform);
+            slot.bombline = Hidden("BombLine", cell.transform);
+            slot.bomblabel = Label("Bomb", slot.bombline.transform);
+            slot.lootline = Hidden("LootLine", cell.transform, typeof(Animator), typeof(ParticleController));
+            slot.lootline.GetComponent<ParticleController>().lootmaterials = new[] { new Material { name = "gold" }, new Material { name = "pearl" } };
+            slot.lootsprites = new Sprite[5];
+            slot.bombanim = cell.GetComponent<Animator>();
+        }
+        tower.lanePrefab = lane;
+
+        // The pieces: one pooled prefab per shape, offered under three spawn places below the tower.
+        Make("ExplodePiece", null, typeof(ExplodePiece)).GetComponent<ExplodePiece>().pieces =
+            Enumerable.Range(0, 5).Select(i => Hidden("Debris" + i, null, typeof(Rigidbody))).ToArray();
+        PieceManager pieces = Make("PieceManager", null, typeof(PieceManager)).GetComponent<PieceManager>();
+        pieces.spawnpieces = new Transform[3];
+        for (int i = 0; i < 3; i++)
+        {
+            pieces.spawnpieces[i] = Make("Spawn" + (i + 1), pieces.transform).transform;
+            pieces.spawnpieces[i].position = new Vector3(3f * i - 3f, -4.5f, 1.5f);
+        }
+        pieces.piecematerial = new[] { new Material { name = "piece" }, new Material { name = "piece transparent" } };
+        ObjectPoolManager pool = Make("ObjectPoolManager", null, typeof(ObjectPoolManager)).GetComponent<ObjectPoolManager>();
+        pieces.poolManager = pool;
+        pool.objectList = shapes.Select(shape => new PoolObject { prefab = Piece(shape.Key, shape.Value), poolStartSize = 3, poolStep = 1 }).ToArray();
+
+        // The HUD.
+        Transform hud = Make("HUD", null, typeof(UI_manager), typeof(Animator)).transform;
+        UI_manager ui = hud.GetComponent<UI_manager>();
+        ui.canvasanim = hud.GetComponent<Animator>();
+        GameObject life = Make("Life", hud, typeof(Animator), typeof(CanvasGroup));
+        ui.lifeanim = life.GetComponent<Animator>();
+        ui.blocksbar = new GameObject[10];
+        ui.blocksbaranim = new Animator[10];
+        for (int i = 0; i < 10; i++)
+        {
+            ui.blocksbar[i] = Make("Block" + (i + 1), life.transform, typeof(Animator));
+            ui.blocksbaranim[i] = ui.blocksbar[i].GetComponent<Animator>();
+            ui.blocksbaranim[i].enabled = false;
+        }
+        ui.leftbtn = RotateButton("LeftButton", hud, "BTN_rotateL", new Vector3(-4.5f, 4f, 2f), typeof(Button));
+        ui.rightbtn = RotateButton("RightButton", hud, "BTN_rotateR", new Vector3(4.5f, 4f, 2f), typeof(Button));
+        ui.rotateSprite = RotateButton("RotateBubble", hud, "BTN_rotate", new Vector3(-4.2f, -6f, 2f), typeof(ButtonsTouch));
+        ui.flipSprite = RotateButton("FlipBubble", hud, "BTN_flip", new Vector3(4.2f, -6f, 2f), typeof(ButtonsTouch));
+        ui.flipSprite.GetComponent<ButtonsTouch>().flip = true;
+        ui.stagepopup = Hidden("Stage", hud);
+        ui.stagelabel = Label("Label", ui.stagepopup.transform);
+        ui.scorelabel = Label("Score", hud);
+        ui.pausePopup_GO = Window("Pause", hud, typeof(Animator));
+        ui.poppauseanim = ui.pausePopup_GO.GetComponent<Animator>();
+        ui.stagelabelpause = Label("Stage", ui.pausePopup_GO.transform);
+        ui.firstmissionlabel = Label("Mission1", ui.pausePopup_GO.transform);
+        ui.secondmissionlabel = Label("Mission2", ui.pausePopup_GO.transform);
+        ui.imagebuddy = Make("Buddy", ui.pausePopup_GO.transform, typeof(GradientImage)).GetComponent<GradientImage>();
+        ui.dolphinSprite = Make("Dolphin", life.transform, typeof(GradientImage)).GetComponent<GradientImage>();
+        ui.eccopowersupport = Make("Shield", life.transform, typeof(DolphinPowerSupport)).GetComponent<DolphinPowerSupport>();
+        ui.bombUI = Hidden("BombInfo", hud);
+        ui.bombLabel = Label("Label", ui.bombUI.transform);
+        ui.bombTowerFX = Hidden("BombFX", hud, typeof(Animator));
+        ui.bombTowerFXAnim = ui.bombTowerFX.GetComponent<Animator>();
+        ui.damagefx = Hidden("Damage", hud);
+
+        PowerUps power = manager.GetComponent<PowerUps>();
+        power.poweruphud = Hidden("PowerUps", hud);
+        power.heallabel = Label("Heal", power.poweruphud.transform);
+        power.switchlabel = Label("Switch", power.poweruphud.transform);
+        power.buddypowerlabel = Label("BuddyPower", power.poweruphud.transform);
+        power.healbtn = power.heallabel.gameObject.AddComponent<Button>();
+        power.switchbtn = power.switchlabel.gameObject.AddComponent<Button>();
+        manager.GetComponent<Inventory>().magicwandlabel = Label("MagicWands", hud);
+
+        Combo combo = Make("Combo", hud, typeof(Combo), typeof(Animator)).GetComponent<Combo>();
+        combo.comboanim = combo.GetComponent<Animator>();
+        combo.comboLordaria = Label("Label", combo.transform);
+        combo.clock = Hidden("Clock", combo.transform, typeof(Animator), typeof(Image));
+        combo.clockanim = combo.clock.GetComponent<Animator>();
+        combo.slidervalue = combo.clock.GetComponent<Image>();
+        combo.crabClock = Hidden("CrabClock", combo.transform, typeof(Image));
+        combo.crabSlidervalue = combo.crabClock.GetComponent<Image>();
+        combo.octopusGroup = Enumerable.Range(1, 3).Select(i => Hidden("Octopus" + i, combo.transform)).ToArray();
+        combo.buddySprite = Make("Buddy", combo.transform, typeof(GradientImage)).GetComponent<GradientImage>();
+
+        Loot loot = manager.GetComponent<Loot>();
+        ui.loot = Hidden("Loot", hud, typeof(Animator));
+        loot.lootanim = ui.loot.GetComponent<Animator>();
+        loot.energylabel = Label("Energy", ui.loot.transform);
+        loot.pearllabel = Label("Pearls", ui.loot.transform);
+        loot.goldlabel = Label("Gold", ui.loot.transform);
+        loot.magicwandlabel = Label("MagicWands", ui.loot.transform);
+
+        // The result window, shown after a win or a loss, with the second chance and the loot chest.
+        ResultWindows result = Hidden("Result", null, typeof(ResultWindows)).GetComponent<ResultWindows>();
+        game.resultwindowcontainer = result.gameObject;
+        result.win = Hidden("Win", result.transform, typeof(Animator));
+        result.victoryanim = result.win.GetComponent<Animator>();
+        result.scoreLabel = Label("Score", result.win.transform);
+        result.coinsLabel = Label("Coins", result.win.transform);
+        result.energylabel = Label("Energy", result.win.transform);
+        result.firstmissionlabel = Label("Mission1", result.win.transform);
+        result.secondmissionlabel = Label("Mission2", result.win.transform);
+        result.starAnim = Make("Stars", result.win.transform, typeof(Animator)).GetComponent<Animator>();
+        result.slidepoints = Make("Points", result.win.transform, typeof(Slider)).GetComponent<Slider>();
+        result.lootCoinWin = Label("LootGold", result.win.transform);
+        result.lootPearlWin = Label("LootPearls", result.win.transform);
+        result.lootEnergyWin = Label("LootEnergy", result.win.transform);
+        result.lootMagicWandWin = Label("LootMagicWands", result.win.transform);
+        result.lose = Hidden("Lose", result.transform);
+        result.lootCoinLose = Label("LootGold", result.lose.transform);
+        result.lootPearlLose = Label("LootPearls", result.lose.transform);
+        result.lootEnergyLose = Label("LootEnergy", result.lose.transform);
+        result.lootMagicWandLose = Label("LootMagicWands", result.lose.transform);
+        result.keylabel = Label("Keys", result.lose.transform);
+        loot.keyanimator = Make("Chest", result.lose.transform, typeof(Animator)).GetComponent<Animator>();
+        result.homelose = Make("Map", result.lose.transform);
+        result.playagainlose = Make("PlayAgain", result.lose.transform);
+        result.secondChancePanel = Hidden("SecondChance", result.transform);
+        result.overlaymaster = Hidden("Overlay", result.transform);
+
+        // The dialogues of the tutorials and the tips over play.
+        Dialogues dialogue = Make("Dialogues", null, typeof(Dialogues)).GetComponent<Dialogues>();
+        dialogue.dialoguewindow = Hidden("Window", dialogue.transform, typeof(Animator), typeof(CanvasGroup));
+        dialogue.dialogueanim = dialogue.dialoguewindow.GetComponent<Animator>();
+        dialogue.dialogueanim.AddActive("close", 0.5f, dialogue.dialoguewindow, false);
+        dialogue.dialoguelabel = Label("Text", dialogue.dialoguewindow.transform);
+        dialogue.dialoguename = Label("Name", dialogue.dialoguewindow.transform);
+        dialogue.dialogueotherlabel = Label("OtherText", dialogue.dialoguewindow.transform);
+        dialogue.dialogueothername = Label("OtherName", dialogue.dialoguewindow.transform);
+        dialogue.charactersemotional = Enumerable.Range(0, 2).Select(c => new SpritesDialogue { spriteemotions = new Sprite[3] }).ToArray();
+        dialogue.giftSprites = new Sprite[3];
+        dialogue.giftGameObject = Hidden("Gift", dialogue.dialoguewindow.transform);
+        dialogue.tipsContainer = Hidden("Tips", dialogue.transform, typeof(Animator));
+        dialogue.animtips = dialogue.tipsContainer.GetComponent<Animator>();
+        dialogue.animtips.AddActive("close", 0.5f, dialogue.tipsContainer, false);
+        dialogue.tipsLabel = Label("Text", dialogue.tipsContainer.transform);
+        manager.GetComponent<Feedbackfx>().maozinha = Hidden("Hand", hud, typeof(Animator)).GetComponent<Animator>();
+
+        GameObject camera = Make("Main Camera", null, typeof(Camera), typeof(CameraLordaria));
+        camera.tag = "MainCamera";
+        camera.transform.position = new Vector3(0f, 4f, -16f);
+
+        Energy energy = Make("Energy", hud, typeof(Energy), typeof(Animator)).GetComponent<Energy>();
+        energy.Gameplay = true;
+        energy.energylabel = Label("Label", energy.transform);
+        party.energylabel = Label("Energy", party.transform);
+        energy.energyanim = energy.GetComponent<Animator>();
+        energy.energyobject = energy.gameObject;
+
+        // The store panel of play, as far as play opens it: the energy store when the party lacks energy, the key
+        // store for the loot chest, with its weekly key ad.
+        StoreContextManager context = Make("Store", null, typeof(StoreContextManager)).GetComponent<StoreContextManager>();
+        GameObject store = Window("StorePanel", context.transform, typeof(StoreManager));
+        game.storePanel = store;
+        context.store = store;
+        context.contexts = new[] { "PearlStore", "GoldStore", "EnergyStore", "KeyStore" }.Select(name => Hidden(name, store.transform)).ToArray();
+        StoreManager shop = store.GetComponent<StoreManager>();
+        shop.popup = Window("BuyPopup", store.transform, typeof(Animator));
+        shop.noMoneyPopup = Window("NoMoney", store.transform);
+        shop.confirmpopup = Window("Bought", store.transform);
+        shop.waitpopup = Hidden("StoreWait", store.transform);
+        shop.errorpopup = Hidden("Error", store.transform);
+
+        game.prefabboss = Engine.MakePrefab(Make("Boss", null, typeof(Boss), typeof(Animator)));
+        game.prefabboss.GetComponent<Boss>().arraiaanim = game.prefabboss.GetComponent<Animator>();
+        game.bosstransform = Make("BossPlace", null).transform;
+    }
+
+    /// <summary>A piece prefab: its blocks and their highlights, and the touch collider round them.</summary>
+    static GameObject Piece(PrefabsEnum shape, float[] cells)
+    {
+        GameObject root = Make(shape.ToString(), null, typeof(Piece), typeof(Animator));
+        Piece piece = root.GetComponent<Piece>();
+        piece.mypieceEnum = shape;
+        piece.anim = root.GetComponent<Animator>();
+        piece.anim.AddEvent("back", 0.3f, "PieceOutsideBound");
+        piece.rightplace = new Color(0f, 1f, 0f, 1f);
+        piece.wrongplace = Color.red;
+        piece.curve = iTween.EaseType.linear;
+        var centre = Vector3.zero;
+        for (int i = 0; i < cells.Length / 2; i++)
+        {
+            var at = new Vector3(cells[2 * i], cells[2 * i + 1], 0f) / PieceScale;
+            GameObject block = Make("Block" + i, root.transform, typeof(Renderer));
+            block.transform.localPosition = at;
+            piece.pieces.Add(block);
+            GameObject highlight = Hidden("Highlight" + i, root.transform, typeof(Highlight), typeof(Renderer));
+            piece.highlights.Add(highlight.GetComponent<Highlight>());
+            centre += at / (cells.Length / 2);
+        }
+        GameObject group = Make("PieceGroup", root.transform, typeof(PieceGroup), typeof(BoxCollider));
+        group.transform.localPosition = centre;
+        group.GetComponent<PieceGroup>().piece = piece;
+        group.GetComponent<BoxCollider>().size = new Vector3(3f, 3f, 0.2f);
+        return Engine.MakePrefab(root);
+    }
+
+    /// <summary>A button of the HUD beside the tower that a dragged piece can pass over: its Animator, and its collider so tagged.</summary>
+    static GameObject RotateButton(string name, Transform hud, string tag, Vector3 at, Type kind)
+    {
+        GameObject button = Make(name, hud, typeof(Animator), kind);
+        GameObject hit = Make("Hit", button.transform, typeof(BoxCollider));
+        hit.tag = tag;
+        hit.transform.position = at;
+        hit.GetComponent<BoxCollider>().size = new Vector3(2f, 2f, 0.2f);
+        return button;
     }
 
     /// <summary>A level button of the map: the level's world, number and path letter, its table values, its label and stars.</summary>

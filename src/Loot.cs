@@ -414,6 +414,7 @@ public class Loot : MonoBehaviour
     public void AdvUnlock()
     {
         keyanimator.SetTrigger("unlock");
+        SendLoot();
         StartCoroutine(DatabaseAcess.instance.Relogio((value) =>
         {
             string _onlyTime = value.time.Substring(11);

@@ -246,8 +246,9 @@ public class Piece : MonoBehaviour
         transform.localPosition = Vector3.zero;
         transform.localRotation = Quaternion.Euler(Vector3.zero);
         pieceState = PieceState.normal;
+        piececontroller = PieceController.canselected;
         transform.localScale = new Vector3(currentFlip, 1, 1);
-        originalposition = new Vector3(transform.position.x, transform.position.y, transform.position.z + 5);
+        originalposition = transform.position;
     }
 
     //ativar snap

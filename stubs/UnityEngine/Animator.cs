@@ -19,6 +19,12 @@ namespace UnityEngine
             events = new List<AnimatorEvent>(events) { new AnimatorEvent { on = on, delay = delay, method = method, parameter = parameter } };
         }
 
+        /// <summary>Scene side: a clip that shows or hides <paramref name="target"/> (an object below this one) when <paramref name="on"/> fires.</summary>
+        public void AddActive(string on, float delay, GameObject target, bool active)
+        {
+            events = new List<AnimatorEvent>(events) { new AnimatorEvent { on = on, delay = delay, target = target, parameter = active } };
+        }
+
         void Fire(string on)
         {
             foreach (AnimatorEvent e in events)
@@ -27,7 +33,9 @@ namespace UnityEngine
                 AnimatorEvent ev = e;
                 Engine.Schedule(Time.exact + e.delay, () =>
                 {
-                    if (this && gameObject.activeInHierarchy) gameObject.SendMessage(ev.method, ev.parameter, SendMessageOptions.DontRequireReceiver);
+                    if (!this || !gameObject.activeInHierarchy) return;
+                    if (ev.method == null) { if (ev.target) ev.target.SetActive((bool)ev.parameter); }
+                    else gameObject.SendMessage(ev.method, ev.parameter, SendMessageOptions.DontRequireReceiver);
                 });
             }
         }
@@ -49,6 +57,7 @@ namespace UnityEngine
             public string on, method;
             public object parameter;
             public float delay;
+            public GameObject target;
         }
     }
 }

@@ -24,6 +24,14 @@ namespace UnityEngine
             return transform.position + transform.rotation * new Vector3(x, y, position.z);
         }
 
+        /// <summary>The pixel a world point is seen at, z being its distance in front of the camera.</summary>
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+            float half = (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2f) * local.z;
+            return new Vector3((local.x / (half * Screen.width / Screen.height) + 1f) / 2f * Screen.width, (local.y / half + 1f) / 2f * Screen.height, local.z);
+        }
+
         public Ray ScreenPointToRay(Vector3 position)
         {
             return new Ray(transform.position, (ScreenToWorldPoint(new Vector3(position.x, position.y, 1f)) - transform.position).normalized);
@@ -56,6 +64,8 @@ namespace UnityEngine
                     if (!box.enabled) continue;
                     Vector3 o = go.transform.InverseTransformPoint(origin) - box.center;
                     Vector3 d = go.transform.InverseTransformPoint(origin + direction) - go.transform.InverseTransformPoint(origin);
+                    // As in Unity, a ray that starts inside a collider does not hit it.
+                    if (Math.Abs(o.x) <= box.size.x / 2f && Math.Abs(o.y) <= box.size.y / 2f && Math.Abs(o.z) <= box.size.z / 2f) continue;
                     float near = 0f, far = float.PositiveInfinity;
                     if (!Slab(o.x, d.x, box.size.x / 2f, ref near, ref far) || !Slab(o.y, d.y, box.size.y / 2f, ref near, ref far) ||
                         !Slab(o.z, d.z, box.size.z / 2f, ref near, ref far) || near >= hitInfo.distance) continue;

@@ -283,7 +283,7 @@ namespace UnityEngine
                 IEnumerator top = co.stack.Peek();
                 bool more;
                 try { more = top.MoveNext(); }
-                catch (Exception e) { Debug.LogException(e); more = false; co.stack.Clear(); }
+                catch (Exception e) { Debug.LogException(e); break; }
                 if (!more) { co.stack.Pop(); if (co.stack.Count == 0) break; continue; }
                 object wait = top.Current;
                 if (wait is IEnumerator nested) { co.stack.Push(nested); continue; }

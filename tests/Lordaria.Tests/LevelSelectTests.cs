@@ -72,16 +72,16 @@ public class LevelSelectTests : Game
     public void AChosenLevelIsStoredThenTheGameIsLoaded()
     {
         Map();
-        Type("call LevelManager.OpenLevelsBTN", "call LevelA2 LevelComponent.ONSelectLevel");
+        Type("call LevelManager.OpenLevelsBTN", "call Level21 LevelComponent.ONSelectLevel");
+        Assert.True(SaveLoadLordaria.GetBoss());
+        Assert.Equal("", SaveLoadLordaria.GetActualWorldLetter());
+        Type("call LevelA2 LevelComponent.ONSelectLevel");
         Assert.Equal((2, "worldAdjacency1", "A"), (SaveLoadLordaria.GetActualWorldLevel(), SaveLoadLordaria.GetActualWorldLevelW(), SaveLoadLordaria.GetActualWorldLetter()));
         Assert.True(SaveLoadLordaria.GetIsPrizedLevel());
         Assert.False(SaveLoadLordaria.GetCooldownLevel());
         Assert.False(SaveLoadLordaria.GetBoss());
         Wait(1f);
         Assert.Contains("LoadScene GamePlay", output.ToString());
-        Type("call Level21 LevelComponent.ONSelectLevel");
-        Assert.True(SaveLoadLordaria.GetBoss());
-        Assert.Equal("", SaveLoadLordaria.GetActualWorldLetter());
     }
 
     [Fact]
