@@ -196,13 +196,13 @@ public static class Commands
     /// </summary>
     static void Where()
     {
-        Camera camera = Camera.main; Console.WriteLine("cam " + camera.transform.position.x + " " + camera.transform.position.y + " " + camera.transform.position.z);
+        Camera camera = Camera.main;
         Func<Vector3, string> screen = p => { Vector3 s = camera.WorldToScreenPoint(p); return Math.Round(s.x) + " " + Math.Round(s.y); };
         foreach (Piece piece in Engine.SceneObjects().Select(go => go.GetComponent<Piece>()).Where(p => p != null))
         {
             float unit = Math.Abs(piece.transform.localScale.y) / Scenes.PieceScale;
             Vector3 first = piece.pieces[0].transform.position;
-            var blocks = piece.pieces.Select(b => (b.transform.position - first) / unit).Select(v => Math.Round(v.x) + " " + Math.Round(v.y));
+            var blocks = piece.pieces.Select(b => (b.transform.position - first) / unit).Select(v => (Math.Round(v.x) + 0) + " " + (Math.Round(v.y) + 0));
             Console.WriteLine("piece " + Path(piece.gameObject) + ": press " + screen(piece.GetComponentInChildren<PieceGroup>().transform.position) + ", blocks " + string.Join(", ", blocks));
         }
         TowerConstruct tower = UnityEngine.Object.FindObjectOfType<TowerConstruct>();

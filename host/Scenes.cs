@@ -386,11 +386,13 @@ public static class Scenes
         dialogue.animtips = dialogue.tipsContainer.GetComponent<Animator>();
         dialogue.animtips.AddActive("close", 0.5f, dialogue.tipsContainer, false);
         dialogue.tipsLabel = Label("Text", dialogue.tipsContainer.transform);
+        Tips tips = Window("TipsPopup", hud, typeof(Tips), typeof(Animator)).GetComponent<Tips>();
+        tips.tipsAnim = tips.GetComponent<Animator>();
         manager.GetComponent<Feedbackfx>().maozinha = Hidden("Hand", hud, typeof(Animator)).GetComponent<Animator>();
 
         GameObject camera = Make("Main Camera", null, typeof(Camera), typeof(CameraLordaria));
         camera.tag = "MainCamera";
-        camera.transform.position = new Vector3(0f, 4f, -16f);
+        camera.transform.position = new Vector3(0f, 2f, -16f);
 
         Energy energy = Make("Energy", hud, typeof(Energy), typeof(Animator)).GetComponent<Energy>();
         energy.Gameplay = true;
