@@ -13,6 +13,7 @@ public static class Scenes
         { "CG_Cena", CG_Cena },
         { "LevelSelect", LevelSelect },
         { "GamePlay", GamePlay },
+        { "Diorama", Diorama },
     };
 
     /// <summary>Hooks the builders into the engine and loads the first scene.</summary>
@@ -232,10 +233,7 @@ public static class Scenes
         BuddiesManager list = Make("Buddies", party.transform, typeof(BuddiesManager)).GetComponent<BuddiesManager>();
         party.buddiemanager = list;
         list.listcontent = Make("List", list.transform).transform;
-        list.buddyPrefab = Engine.MakePrefab(Make("Buddy", null, typeof(Buddies), typeof(Button), typeof(Animator)));
-        Buddies entry = list.buddyPrefab.GetComponent<Buddies>();
-        entry.charimage = Make("Image", entry.transform, typeof(GradientImage)).GetComponent<GradientImage>();
-        entry.buddyanim = entry.GetComponent<Animator>();
+        list.buddyPrefab = Engine.MakePrefab(BuddyEntry(Make("Buddy", null, typeof(Buddies), typeof(Button), typeof(Animator))).gameObject);
         Make("Entry", party.transform, typeof(EntryParty), typeof(Animator));
 
         // The tower: four faces turned a quarter apart, so that face f is in front when the tower is turned 90·f.
@@ -243,7 +241,7 @@ public static class Scenes
         string[] faces = { "East", "South", "North", "West" };
         for (int f = 0; f < 4; f++) Make(faces[f], tower.transform).transform.localRotation = Quaternion.Euler(new Vector3(0f, -90f * f, 0f));
         tower.curve = iTween.EaseType.linear;
-        GameObject lane = Engine.MakePrefab(Make("Lane", null, typeof(PillarLane), typeof(Animator)));
+        GameObject lane = Make("Lane", null, typeof(PillarLane), typeof(Animator));
         lane.GetComponent<Animator>().AddEvent("destroy", 0.5f, "DestroyLane");
         for (int k = 0; k < 4; k++)
         {
@@ -261,7 +259,7 @@ public static class Scenes
             slot.lootsprites = new Sprite[5];
             slot.bombanim = cell.GetComponent<Animator>();
         }
-        tower.lanePrefab = lane;
+        tower.lanePrefab = Engine.MakePrefab(lane);
 
         // The pieces: one pooled prefab per shape, offered under three spawn places below the tower.
         Make("ExplodePiece", null, typeof(ExplodePiece)).GetComponent<ExplodePiece>().pieces =
@@ -459,6 +457,127 @@ public static class Scenes
         hit.GetComponent<BoxCollider>().size = new Vector3(2f, 2f, 0.2f);
         return button;
     }
+
+    // The diorama, the cave of the buddies: the three tanks, the buddies with their evolution, the prison of the
+    // companions still to unlock, the fossil, the bag, and the store panel as far as these open it.
+    static void Diorama()
+    {
+        GameObject manager = Make("DioramaManager", null, typeof(DioramaManager), typeof(CurrentWindowManager), typeof(LevelLoader), typeof(StoreDiorama),
+            typeof(GPAchievmentsManager), typeof(ChartboostManager));
+        manager.GetComponent<LevelLoader>().scene = Levelsname.LevelSelect;
+
+        TanksManager tanks = Make("Tanks", null, typeof(TanksManager)).GetComponent<TanksManager>();
+        tanks.energyTank = Tank("EnergyTank", tanks.transform, t => t.energy = true);
+        tanks.pealrTank = Tank("PearlTank", tanks.transform, t => t.pearl = true);
+        tanks.goldTank = Tank("GoldTank", tanks.transform, t => t.coins = true);
+        tanks.popupCommand = Hidden("Collect", tanks.transform, typeof(Animator));
+        tanks.popupAnim = tanks.popupCommand.GetComponent<Animator>();
+        tanks.popupAnim.AddActive("close", 0.5f, tanks.popupCommand, false);
+        tanks.popupTextlabel = Label("Text", tanks.popupCommand.transform);
+        tanks.hands = Hidden("Hands", tanks.transform, typeof(Animator));
+        tanks.handsAnim = tanks.hands.GetComponent<Animator>();
+        tanks.buddyCommand = Hidden("BuddyTalk", tanks.transform, typeof(Animator));
+        tanks.buddyAnim = tanks.buddyCommand.GetComponent<Animator>();
+        tanks.buddyAnim.AddActive("close", 0.5f, tanks.buddyCommand, false);
+        tanks.buddyTextlabel = Label("Text", tanks.buddyCommand.transform);
+        tanks.overlay = Hidden("Overlay", tanks.transform);
+        tanks.eccoTutorial = BuddyEntry(Make("Ecco", tanks.buddyCommand.transform, typeof(Buddies), typeof(Animator)));
+
+        // The owned buddies, each entry opening its evolution.
+        BuddiesManager list = Make("Buddies", null, typeof(BuddiesManager)).GetComponent<BuddiesManager>();
+        list.listcontent = Make("List", list.transform).transform;
+        list.buddyPrefab = Engine.MakePrefab(BuddyEntry(Make("Buddy", null, typeof(Buddies), typeof(Button), typeof(Animator))).gameObject);
+        BuddieEvolution evolution = Make("Evolution", null, typeof(BuddieEvolution)).GetComponent<BuddieEvolution>();
+        evolution.evolutionPopup = Window("BuyEvolution", evolution.transform, typeof(Animator));
+        evolution.actualBuddy = Picture("Actual", evolution.evolutionPopup.transform);
+        evolution.nextBuddy = Picture("Next", evolution.evolutionPopup.transform);
+        evolution.defaultColor = Color.white;
+        evolution.noAmmountColor = Color.red;
+        evolution.waitEvolution = Window("WaitEvolution", evolution.transform, typeof(Animator));
+        evolution.waitBuddyEvo1 = Picture("Form1", evolution.waitEvolution.transform);
+        evolution.waitBuddyEvo2 = Picture("Form2", evolution.waitEvolution.transform);
+        evolution.waitBuddyEvo3 = Picture("Form3", evolution.waitEvolution.transform);
+        evolution.waitNextBuddy = Picture("Next", evolution.waitEvolution.transform);
+        evolution.evolutionformfx = Hidden("EvolutionFX", evolution.transform, typeof(Animator));
+        evolution.buddievoimage = Picture("Image", evolution.evolutionformfx.transform);
+        evolution.maxEvolution = Window("MaxEvolution", evolution.transform, typeof(Animator));
+        evolution.maxBuddieimage = Picture("Image", evolution.maxEvolution.transform);
+
+        // The prison: its window shows the panel of the companion to unlock, or the unavailable panel.
+        PrisonController prison = Make("Prison", null, typeof(PrisonController)).GetComponent<PrisonController>();
+        prison.prisionWindow = Window("PrisonWindow", prison.transform).GetComponent<WindowBehavior>();
+        prison.unavailablePanel = Hidden("Unavailable", prison.prisionWindow.transform, typeof(Animator));
+        PrisonManager cell = Hidden("PrisonPanel", prison.prisionWindow.transform, typeof(Animator), typeof(PrisonManager)).GetComponent<PrisonManager>();
+        prison.prisonPanel = cell.gameObject;
+        cell.instantiatePosition = Make("List", cell.transform).transform;
+        GameObject prisoner = Make("Prisoner", null, typeof(Buddies), typeof(PrisonerBuddy), typeof(Button), typeof(Animator));
+        prisoner.GetComponent<PrisonerBuddy>().buddyInfo = BuddyEntry(prisoner);
+        cell.buddyPrefab = Engine.MakePrefab(prisoner);
+        cell.unlockPopup = Window("Unlocked", cell.transform, typeof(Animator));
+        cell.unlockPopupSprite1 = Picture("Form1", cell.unlockPopup.transform);
+        cell.unlockPopupSprite2 = Picture("Form2", cell.unlockPopup.transform);
+        cell.unlockPopupSprite3 = Picture("Form3", cell.unlockPopup.transform);
+        cell.confirmPopup = Window("Confirm", cell.transform, typeof(Animator));
+        cell.confirmBuddyLvl01Image = Picture("Form1", cell.confirmPopup.transform);
+        cell.confirmBuddyLvl02Image = Picture("Form2", cell.confirmPopup.transform);
+        cell.confirmBuddyLvl03Image = Picture("Form3", cell.confirmPopup.transform);
+        cell.buddyLvl01Image = Picture("Form1", cell.transform);
+        cell.buddyLvl02Image = Picture("Form2", cell.transform);
+        cell.buddyLvl03Image = Picture("Form3", cell.transform);
+        cell.buddySprite = Picture("Buddy", cell.transform);
+        cell.groupSeals = Enumerable.Range(1, 4).Select(i => Make("Seals" + i, cell.transform)).ToArray();
+        cell.padlocksGameObjects = Enumerable.Range(1, 8).Select(i => Hidden("Padlock" + i, cell.transform, typeof(Animator), typeof(Image))).ToArray();
+        cell.padlocksAnim = cell.padlocksGameObjects.Select(p => p.GetComponent<Animator>()).ToArray();
+        cell.padlocksIconSprites = cell.padlocksGameObjects.Select(p => p.GetComponent<Image>()).ToArray();
+        cell.padlocksBodySprites = cell.padlocksGameObjects.Select(p => Make("Body", p.transform, typeof(Image)).GetComponent<Image>()).ToArray();
+        cell.padlocksInoxSprites = cell.padlocksGameObjects.Select(p => Make("Inox", p.transform, typeof(Image)).GetComponent<Image>()).ToArray();
+
+        // The store panel, as far as the diorama opens it: gold for an evolution, pearls to force one, runes and wands.
+        StoreContextManager context = Make("Store", null, typeof(StoreContextManager)).GetComponent<StoreContextManager>();
+        context.store = Window("StorePanel", context.transform);
+        context.contexts = new[] { "PearlStore", "GoldStore", "EnergyStore", "KeyStore" }.Select(name => Hidden(name, context.store.transform)).ToArray();
+
+        // The bag, opened by its toggle, and the fossil in it.
+        BagController bag = Make("Bag", null, typeof(BagController)).GetComponent<BagController>();
+        bag.bagToggle = Make("BagToggle", bag.transform, typeof(Toggle), typeof(Animator), typeof(ToggleAnimatorSupport)).GetComponent<Toggle>();
+        bag.bagToggle.GetComponent<ToggleAnimatorSupport>().animator = bag.bagToggle.GetComponent<Animator>();
+        bag.bagToggle.onValueChanged.AddListener(on => bag.ToggleBag());
+        bag.bagWindow = Window("BagWindow", bag.transform, typeof(Animator)).GetComponent<WindowBehavior>();
+        bag.bagWindow.animator = bag.bagWindow.GetComponent<Animator>();
+        bag.bagToggle.GetComponent<Animator>().AddActive("on", 0f, bag.bagWindow.gameObject, true);
+        StoreFossil fossil = Make("Fossil", bag.bagWindow.transform, typeof(StoreFossil), typeof(Animator)).GetComponent<StoreFossil>();
+        fossil.normalparts = Enumerable.Range(1, 5).Select(i => Hidden("Rune" + i, fossil.transform)).ToArray();
+        fossil.rareparts = Enumerable.Range(1, 5).Select(i => Hidden("RareRune" + i, fossil.transform)).ToArray();
+        fossil.spriteprize = Picture("Prize", fossil.transform);
+        fossil.backgroundimage = Picture("Background", fossil.transform);
+        fossil.evolvefx = Hidden("UnlockFX", fossil.transform);
+        fossil.store = context.store;
+        fossil.toggleBag = bag.bagToggle;
+    }
+
+    /// <summary>A tank of the cave: its labels, its fill and its Animator; a tap takes its prize.</summary>
+    static Tanks Tank(string name, Transform parent, Action<Tanks> kind)
+    {
+        Tanks tank = Make(name, parent, typeof(Tanks), typeof(Animator), typeof(Button)).GetComponent<Tanks>();
+        kind(tank);
+        tank.tankAnim = tank.GetComponent<Animator>();
+        tank.tankTotalLabel = Label("Total", tank.transform);
+        tank.tankValueLabel = Label("Value", tank.transform);
+        tank.tankSlider = Make("Fill", tank.transform, typeof(Slider)).GetComponent<Slider>();
+        return tank;
+    }
+
+    /// <summary>The parts of a buddy's entry: its picture, its evolution timer and its Animator.</summary>
+    static Buddies BuddyEntry(GameObject entry)
+    {
+        Buddies buddy = entry.GetComponent<Buddies>();
+        buddy.charimage = Picture("Image", entry.transform);
+        buddy.buddytimerslider = Hidden("Timer", entry.transform, typeof(Slider)).GetComponent<Slider>();
+        buddy.buddyanim = entry.GetComponent<Animator>();
+        return buddy;
+    }
+
+    static GradientImage Picture(string name, Transform parent) { return Make(name, parent, typeof(GradientImage)).GetComponent<GradientImage>(); }
 
     /// <summary>A level button of the map: the level's world, number and path letter, its table values, its label and stars.</summary>
     static Button Level(Transform map, string name, WorldLevels world, int number, string letter, bool boss, LordariaLevels_mundo1_adjacencysRow path)

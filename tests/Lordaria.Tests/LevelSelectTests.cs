@@ -260,7 +260,8 @@ public class LevelSelectTests : Game
         Type("call LevelManager.OpenLevelsBTN");
         Map();
         Type("call DioramaButton LevelLoader.LoadScene");
-        Assert.Contains("LoadScene Diorama", output.ToString());
+        Assert.Equal("Diorama", Engine.activeScene);
+        Map();
         Type("call LevelManager.ResetAPP");
         Assert.Equal("CG_Cena", Engine.activeScene);
         Assert.False(PlayerPrefs.HasKey("Lordaria_maxlevelworld1"));
