@@ -482,6 +482,7 @@ public static class Scenes
         tanks.buddyTextlabel = Label("Text", tanks.buddyCommand.transform);
         tanks.overlay = Hidden("Overlay", tanks.transform);
         tanks.eccoTutorial = BuddyEntry(Make("Ecco", tanks.buddyCommand.transform, typeof(Buddies), typeof(Animator)));
+        tanks.eccoTutorial.buddieID = "char_1_2";
 
         // The owned buddies, each entry opening its evolution.
         BuddiesManager list = Make("Buddies", null, typeof(BuddiesManager)).GetComponent<BuddiesManager>();

@@ -96,6 +96,19 @@ public class DioramaTests : Game
     }
 
     [Fact]
+    public void AnotherCompanionIsChosenAfterConfirmation()
+    {
+        Player();
+        SaveLoadLordaria.SetCharacterPieces(0);
+        Diorama();
+        Type("call PrisonWindow GameObject.SetActive true", "call Prison PrisonController.OpenPrison", "call Prisoner(Clone)#3 PrisonerBuddy.SelectBuddy");
+        Assert.Equal("Brisa", Text("confirmBuddyNameLabel"));
+        Assert.Equal("char_1_2", SaveLoadLordaria.GetCurrentBuddyToUnlock());
+        Type("call PrisonManager.SetCurrentBuddyToUnlock");
+        Assert.Equal(("char_1_4", "1", "3"), (SaveLoadLordaria.GetCurrentBuddyToUnlock(), Text("wandLockInfoLabel"), Text("runeNLockInfoLabel")));
+    }
+
+    [Fact]
     public void BeforeLevelSixThePrisonIsUnavailable()
     {
         Player();
