@@ -99,8 +99,9 @@ public static class Commands
             return;
         }
         // OBJECT#N names the N-th of several objects of that name, in scene order.
-        int nth = objectName != null && objectName.Contains('#') ? int.Parse(objectName.Substring(objectName.LastIndexOf('#') + 1)) : 1;
-        if (nth > 1 || objectName?.EndsWith("#1") == true) objectName = objectName.Substring(0, objectName.LastIndexOf('#'));
+        int hash = objectName?.LastIndexOf('#') ?? -1;
+        int nth = hash > 0 ? int.Parse(objectName.Substring(hash + 1)) : 1;
+        if (hash > 0) objectName = objectName.Substring(0, hash);
         var found = Engine.SceneObjects()
             .Where(go => objectName == null || Is(go, objectName))
             .SelectMany(go => go.GetComponents<Component>()).Where(c => c.GetType().Name == target[0]).Skip(nth - 1).ToList();
