@@ -163,26 +163,8 @@ public static class Scenes
         levels.timeprize = Window("TimePrize", null);
 
         // The store, as far as the map's jobs open it: the endless energy bought with pearls.
-        GameObject store = Window("StorePanel", null, typeof(StoreManager), typeof(StoreContextManager));
-        StoreManager shop = store.GetComponent<StoreManager>();
-        shop.isLevelSelectStore = true;
-        shop.popupIconSprites = new[] { new Sprite { name = "pearl" }, new Sprite { name = "gold" } };
-        shop.colordefault = Color.white;
-        shop.colornomoney = Color.red;
-        shop.popup = Window("BuyPopup", store.transform, typeof(Animator));
-        shop.popup.GetComponent<Animator>().AddEvent("close", 0.5f, "Close");
-        shop.priceLabel = Label("Price", shop.popup.transform);
-        shop.amountLabel = Label("Amount", shop.popup.transform);
-        shop.titleLabel = Label("Title", shop.popup.transform);
-        shop.descriptionLabel = Label("Description", shop.popup.transform);
-        shop.popupIconImage = Make("Icon", shop.popup.transform, typeof(Image)).GetComponent<Image>();
-        shop.noMoneyPopup = Window("NoMoney", store.transform);
-        shop.confirmpopup = Window("Bought", store.transform);
-        shop.waitpopup = Hidden("StoreWait", store.transform);
-        shop.errorpopup = Hidden("Error", store.transform);
-        StoreContextManager context = store.GetComponent<StoreContextManager>();
-        context.store = store;
-        context.contexts = new[] { "PearlStore", "GoldStore", "EnergyStore", "KeyStore" }.Select(name => Hidden(name, store.transform)).ToArray();
+        GameObject store = Store(typeof(StoreManager)).store;
+        Shop(store).isLevelSelectStore = true;
         StoreUIComponent item = Make("TimeEnergy", store.transform, typeof(StoreUIComponent), typeof(Animator), typeof(Button)).GetComponent<StoreUIComponent>();
         item.prefabID = "timeenergy";
         item.animator = item.GetComponent<Animator>();
@@ -401,17 +383,8 @@ public static class Scenes
 
         // The store panel of play, as far as play opens it: the energy store when the party lacks energy, the key
         // store for the loot chest, with its weekly key ad.
-        StoreContextManager context = Make("Store", null, typeof(StoreContextManager)).GetComponent<StoreContextManager>();
-        GameObject store = Window("StorePanel", context.transform, typeof(StoreManager));
-        game.storePanel = store;
-        context.store = store;
-        context.contexts = new[] { "PearlStore", "GoldStore", "EnergyStore", "KeyStore" }.Select(name => Hidden(name, store.transform)).ToArray();
-        StoreManager shop = store.GetComponent<StoreManager>();
-        shop.popup = Window("BuyPopup", store.transform, typeof(Animator));
-        shop.noMoneyPopup = Window("NoMoney", store.transform);
-        shop.confirmpopup = Window("Bought", store.transform);
-        shop.waitpopup = Hidden("StoreWait", store.transform);
-        shop.errorpopup = Hidden("Error", store.transform);
+        game.storePanel = Store(typeof(StoreManager)).store;
+        Shop(game.storePanel);
 
         game.prefabboss = Engine.MakePrefab(Make("Boss", null, typeof(Boss), typeof(Animator)));
         game.prefabboss.GetComponent<Boss>().arraiaanim = game.prefabboss.GetComponent<Animator>();
@@ -534,9 +507,7 @@ public static class Scenes
         cell.padlocksInoxSprites = cell.padlocksGameObjects.Select(p => Make("Inox", p.transform, typeof(Image)).GetComponent<Image>()).ToArray();
 
         // The store panel, as far as the diorama opens it: gold for an evolution, pearls to force one, runes and wands.
-        StoreContextManager context = Make("Store", null, typeof(StoreContextManager)).GetComponent<StoreContextManager>();
-        context.store = Window("StorePanel", context.transform);
-        context.contexts = new[] { "PearlStore", "GoldStore", "EnergyStore", "KeyStore" }.Select(name => Hidden(name, context.store.transform)).ToArray();
+        StoreContextManager context = Store();
 
         // The bag, opened by its toggle, and the fossil in it.
         BagController bag = Make("Bag", null, typeof(BagController)).GetComponent<BagController>();
@@ -554,6 +525,36 @@ public static class Scenes
         fossil.evolvefx = Hidden("UnlockFX", fossil.transform);
         fossil.store = context.store;
         fossil.toggleBag = bag.bagToggle;
+    }
+
+    /// <summary>The store: the manager of its sections on an object that stays active, and its panel, a window with the sections.</summary>
+    static StoreContextManager Store(params Type[] panel)
+    {
+        StoreContextManager context = Make("Store", null, typeof(StoreContextManager)).GetComponent<StoreContextManager>();
+        context.store = Window("StorePanel", context.transform, panel);
+        context.contexts = new[] { "PearlStore", "GoldStore", "EnergyStore", "KeyStore" }.Select(name => Hidden(name, context.store.transform)).ToArray();
+        return context;
+    }
+
+    /// <summary>The store panel's buy popup (price, amount, title, description, icon) and its no-money, bought, wait and error popups.</summary>
+    static StoreManager Shop(GameObject store)
+    {
+        StoreManager shop = store.GetComponent<StoreManager>();
+        shop.popupIconSprites = new[] { new Sprite { name = "pearl" }, new Sprite { name = "gold" } };
+        shop.colordefault = Color.white;
+        shop.colornomoney = Color.red;
+        shop.popup = Window("BuyPopup", store.transform, typeof(Animator));
+        shop.popup.GetComponent<Animator>().AddEvent("close", 0.5f, "Close");
+        shop.priceLabel = Label("Price", shop.popup.transform);
+        shop.amountLabel = Label("Amount", shop.popup.transform);
+        shop.titleLabel = Label("Title", shop.popup.transform);
+        shop.descriptionLabel = Label("Description", shop.popup.transform);
+        shop.popupIconImage = Make("Icon", shop.popup.transform, typeof(Image)).GetComponent<Image>();
+        shop.noMoneyPopup = Window("NoMoney", store.transform);
+        shop.confirmpopup = Window("Bought", store.transform);
+        shop.waitpopup = Hidden("StoreWait", store.transform);
+        shop.errorpopup = Hidden("Error", store.transform);
+        return shop;
     }
 
     /// <summary>A tank of the cave: its labels, its fill and its Animator; a tap takes its prize.</summary>

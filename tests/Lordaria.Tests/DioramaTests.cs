@@ -6,7 +6,6 @@ using Xunit;
 /// <summary>The diorama, reached by the map's diorama button as a player reaches it.</summary>
 public class DioramaTests : Game
 {
-    static string Text(string name) { return Named(name).GetComponent<Text>().text; }
 
     /// <summary>A player past world 1 level 8 who owns the first buddy of each kind, with wands, runes, gold and pearls.</summary>
     static void Player()

@@ -63,6 +63,9 @@ public abstract class Game : IDisposable
     /// <summary>The scene's object of that name or path end, active or not.</summary>
     protected static GameObject Named(string name) { return Engine.SceneObjects(true).Single(go => Commands.Is(go, name)); }
 
+    /// <summary>What the scene's text of that name or path end shows.</summary>
+    protected static string Text(string name) { return Named(name).GetComponent<UnityEngine.UI.Text>().text; }
+
     public virtual void Dispose()
     {
         if (server != null)

@@ -7,7 +7,6 @@ using Xunit;
 /// <summary>A level in play, reached from the map as a player reaches it, with the pieces dragged by the pointer.</summary>
 public class GamePlayTests : Game
 {
-    static string Text(string name) { return Named(name).GetComponent<Text>().text; }
     static int Life() { return Find<UI_manager>().lifepoints; }
     static TowerConstruct Tower() { return Find<TowerConstruct>(); }
 

@@ -6,7 +6,6 @@ using Xunit;
 /// <summary>The level map, loaded through its builder and used by typed commands as a player uses it.</summary>
 public class LevelSelectTests : Game
 {
-    static string Text(string name) { return Named(name).GetComponent<Text>().text; }
     static bool Interactable(string name) { return Named(name).GetComponent<Button>().interactable; }
     static Animator Anim(string name) { return Named(name).GetComponent<Animator>(); }
 
