@@ -82,6 +82,8 @@ public static class Scenes
             for (int n = 1; n <= sizes[w]; n++)
                 main.Add(Level(map, "Level" + (main.Count + 1), (WorldLevels)w, n, "", n == sizes[w], null));
         levels.levelbuttons = main.ToArray();
+        // The endless stage: the tower of world 1's level 10, with new lanes coming on top.
+        Level(map, "Endless", WorldLevels.world1, 10, "", false, null).GetComponent<LevelComponent>().endlessMode = true;
         Func<string, LordariaLevels_mundo1_adjacencysRow>[] paths =
             { LordariaLevels_mundo1_adjacencys.Instance.GetRow, LordariaLevels_mundo2_adjacencys.Instance.GetRow, LordariaLevels_mundo3_adjacencys.Instance.GetRow };
         foreach (char letter in "ABCDEFGHIJKLMNOP")
@@ -368,6 +370,7 @@ public static class Scenes
         dialogue.tipsLabel = Label("Text", dialogue.tipsContainer.transform);
         Tips tips = Window("TipsPopup", hud, typeof(Tips), typeof(Animator)).GetComponent<Tips>();
         tips.tipsAnim = tips.GetComponent<Animator>();
+        tips.tipsAnim.AddActive("close", 0.3f, tips.gameObject, false);
         manager.GetComponent<Feedbackfx>().maozinha = Hidden("Hand", hud, typeof(Animator)).GetComponent<Animator>();
 
         GameObject camera = Make("Main Camera", null, typeof(Camera), typeof(CameraLordaria));
@@ -387,7 +390,12 @@ public static class Scenes
         Shop(game.storePanel);
 
         game.prefabboss = Engine.MakePrefab(Make("Boss", null, typeof(Boss), typeof(Animator)));
-        game.prefabboss.GetComponent<Boss>().arraiaanim = game.prefabboss.GetComponent<Animator>();
+        Boss boss = game.prefabboss.GetComponent<Boss>();
+        boss.arraiaanim = game.prefabboss.GetComponent<Animator>();
+        boss.breakeableinitialpieces = 3;
+        // Either attack clip strikes the tower at its end.
+        boss.arraiaanim.AddEvent("attack1", 1.5f, "BossAttackAnim");
+        boss.arraiaanim.AddEvent("attack2", 1.5f, "BossAttackAnim");
         game.bosstransform = Make("BossPlace", null).transform;
     }
 

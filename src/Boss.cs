@@ -61,6 +61,14 @@ public class Boss : MonoBehaviour
         arraiaanim.SetBool("attack" + _rand, true);
     }
 
+    //Quebra um bloco da face que ainda nao foi atingido neste ataque
+    void Hit (List<Slot> _face)
+    {
+        Slot _slot = _face[Random.Range(0, _face.Count)];
+        _face.Remove(_slot);
+        _slot.SetBossAttack();
+    }
+
     public void BossAttackAnim ()
     {
         List<Renderer> _blocklist = gamemanager.GetTower().GetBlockList();
@@ -93,22 +101,22 @@ public class Boss : MonoBehaviour
         {
             if(gamemanager.GetTower().currentFace == 0 && _eastface.Count > 1)
             {
-            _eastface[Random.Range(0, _eastface.Count)].SetBossAttack();
+            Hit(_eastface);
             gamemanager.GetTower().UpdateBlocksList( false );
             }
             else if(gamemanager.GetTower().currentFace == 1 && _southface.Count > 1)
             {
-               _southface[Random.Range(0, _southface.Count)].SetBossAttack();
+               Hit(_southface);
                gamemanager.GetTower().UpdateBlocksList( false );
             }
             else if(gamemanager.GetTower().currentFace == 2 && _northface.Count > 1)
             {
-               _northface[Random.Range(0, _northface.Count)].SetBossAttack();
+               Hit(_northface);
                gamemanager.GetTower().UpdateBlocksList( false );
             }
             else if(gamemanager.GetTower().currentFace == 3 && _westface.Count > 1)
             {
-                _westface[Random.Range(0, _westface.Count)].SetBossAttack();
+                Hit(_westface);
                 gamemanager.GetTower().UpdateBlocksList( false );
             }
         }

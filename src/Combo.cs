@@ -88,7 +88,7 @@ public class Combo : MonoBehaviour
                 GetBuddieID();
                 string _ug = Google2u.BuddyPowersspreadsheetDesign.Instance.GetRow(_buddieID).GetStringData(_level + SaveLoadLordaria.GetBuddyLevel(_buddieID));
                 float _unitygranted = float.Parse(_ug.Substring(0, _ug.Length-1)) / 100;
-                powerupbase = ((1f / scorebonustime * scorebonustime) * (_unitygranted/100));
+                powerupbase = ((1f / scorebonustime * scorebonustime) * _unitygranted);
                 _powerupCount = 1f / scorebonustime * scorebonustime;
                 buddyText.text = "+ " + powerupbase * 10;
             }

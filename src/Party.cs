@@ -65,6 +65,10 @@ public class Party : MonoBehaviour {
 
         Invoke("SetStats",1f);
 
+        if (!SaveLoadLordaria.GetTutorialTriggered(5)) {
+            SaveLoadLordaria.SetTutoriaTriggered(5);
+            StartCoroutine(NewBuddyDialogue());
+        }
     }
 
     private void LabelStage()

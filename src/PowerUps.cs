@@ -9,7 +9,8 @@ using UnityEngine.UI;
 
 public class PowerUps : MonoBehaviour {
 
-	public int buddiePowerupsCount;
+	//Usos que restam de um poder limitado; o HUD acompanha cada uso
+	public int buddiePowerupsCount { get { return buddiePowerupsLeft; } set { buddiePowerupsLeft = value; UpdatePowerUpHud (); } }
 	public int healamount = 3;
 
 	[Header("HUD")]
@@ -18,7 +19,7 @@ public class PowerUps : MonoBehaviour {
 	public Button healbtn, switchbtn;
 	public Animator buddyanim;
 
-	private int buddiePowerupsUsed;
+	private int buddiePowerupsUsed, buddiePowerupsLeft;
 	private GameManager gamemanager;
 
 	void Awake () {
@@ -29,13 +30,13 @@ public class PowerUps : MonoBehaviour {
 	public void SetBuddyPowerUpCount () {
 		Buddies _buddy = PlayerStatsLordaria.instance.GetBuddie ();
 		buddiePowerupsCount = int.Parse (Google2u.BuddyPowersspreadsheetDesign.Instance.GetRow (_buddy.buddieID).GetStringData ("LEVEL_" + SaveLoadLordaria.GetBuddyLevel (_buddy.buddieID)));
-		UpdatePowerUpHud ();
 	}
 
 	//O poder do amigo agiu
 	public void BuddyPowerupCount () {
 		buddiePowerupsUsed++;
 		PowerupFX ();
+		UpdatePowerUpHud ();
 	}
 
 	public void PowerupFX () {
@@ -73,6 +74,7 @@ public class PowerUps : MonoBehaviour {
 		if (SaveLoadLordaria.GetPowerUpSwitch () <= 0 || !CanUse ()) return;
 		SaveLoadLordaria.SetPowerUpSwitch (-1);
 		gamemanager.GetTower ().RotatePowerup (true);
+		gamemanager.GetTower ().DraggingPiece ();
 		if (!SaveLoadLordaria.GetTutorialTriggered (40)) {
 			gamemanager.GetPieceManager ().SortAllPiecesPowerUpFTUE ();
 			SaveLoadLordaria.SetTutoriaTriggered (40);

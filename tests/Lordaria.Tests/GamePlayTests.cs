@@ -11,12 +11,13 @@ public class GamePlayTests : Game
     static TowerConstruct Tower() { return Find<TowerConstruct>(); }
 
     /// <summary>The map, every level opened by its cheat button unless it is the first, then the level chosen there; the player is past the tutorial unless said.</summary>
-    static void Play(string level, bool tutorialDone = true)
+    static void Play(string level, bool tutorialDone = true, params string[] onTheMap)
     {
         if (tutorialDone) SaveLoadLordaria.SetTutorial("true");
         Load("LevelSelect");
         Wait(1.5f);
         if (level != "Level1") Type("call LevelManager.OpenLevelsBTN");
+        Type(onTheMap);
         Type("call " + level + " LevelComponent.ONSelectLevel");
         Wait(6f);
     }
@@ -292,5 +293,169 @@ public class GamePlayTests : Game
         Type("call GameManager.LevelSelectPause");
         Wait(1f);
         Assert.Equal("LevelSelect", Engine.activeScene);
+    }
+
+    static int FrontBlocks() { return Tower().GetBlockList().Count(block => block.GetComponent<Slot>().face == Tower().currentFace); }
+
+    /// <summary>The party of a level past the tutorial with every buddy owned, the party's entry N put in the slot, and Play.</summary>
+    static void PlayWith(int entry, string level = "Level8")
+    {
+        SaveLoadLordaria.SetEnergy(10);
+        SaveLoadLordaria.SetTutoriaTriggered(5);
+        SaveLoadLordaria.SetTutoriaTriggered(40);
+        Play(level, true, "call LevelManager.OpenBuddies");
+        Type("call Buddy(Clone)#" + entry + " Buddies.ActiveBuddie", "call Party.PlayLordaria");
+        Wait(6f);
+    }
+
+    // In play, job 1: the boss of world 1's last level wakes on its turn, breaks blocks of the front face and gives the turn back.
+    [Fact]
+    public void TheBossBreaksBlocksOfTheFrontFaceOnItsTurn()
+    {
+        Play("Level21");
+        Wait(2f);
+        Boss boss = Find<Boss>();
+        Assert.Equal("BossPlace", boss.transform.parent.name);
+        Assert.True(boss.arraiaanim.GetBool("wakeup"));
+        Assert.True(Named("HUD/Damage").activeSelf);
+        Assert.Contains("piece PieceManager/Spawn", Where());
+        int before = FrontBlocks();
+        Type("call Boss.BossTurn");
+        Wait(2f);
+        Assert.Equal(before, FrontBlocks());
+        boss.cooldown = 1;
+        Type("call Boss.BossTurn");
+        Wait(2f);
+        Assert.Equal(before - boss.breakeableinitialpieces, FrontBlocks());
+        Assert.Equal(GameController.choicepiece, Find<GameManager>().gamecontrol);
+    }
+
+    // In play, job 2: a new player's first level shows its tip and the hand, and the piece put in place closes them.
+    [Fact]
+    public void TheFirstLevelTeachesTheMatch()
+    {
+        Play("Level1", false);
+        Assert.Equal("Drag the piece onto the tower so that it fits the empty blocks.", Text("Dialogues/Tips/Text"));
+        Assert.True(Named("HUD/Hand").GetComponent<Animator>().GetBool("pressblock"));
+        Drop("LinePiece", "East/Lane 0/Cell3");
+        Wait(3f);
+        Assert.False(Named("Dialogues/Tips").activeSelf);
+        Assert.True(Named("Result/Win").activeInHierarchy);
+    }
+
+    [Fact]
+    public void TheFirstPartyDialoguePagesOnceAndTheTipsPageTheirGroup()
+    {
+        SaveLoadLordaria.SetMyBuddies(1, 1);
+        Play("Level7");
+        Assert.Equal("A buddy can join you before each stage.", Text("Dialogues/Window/Text"));
+        Type("call Dialogues.NextPage");
+        Wait(1f);
+        Assert.Equal(("Each buddy has a power that helps you on the tower.", "Ecco"), (Text("Dialogues/Window/OtherText"), Text("Dialogues/Window/OtherName")));
+        Type("call Dialogues.NextPage", "call Dialogues.NextPage");
+        Wait(1f);
+        Assert.False(Named("Dialogues/Window").activeSelf);
+        Type("call TipsPopup GameObject.SetActive true", "call Tips.GetTips");
+        Wait(1f);
+        Assert.Equal(("Fill all four faces of a line to break it.", "1/5"), (Text("TipsPopup/tipslabel"), Text("TipsPopup/pages")));
+        Type("call Tips.GetTips");
+        Wait(1f);
+        Assert.Equal("2/5", Text("TipsPopup/pages"));
+        Type("key Escape");
+        Wait(0.5f);
+        Assert.False(Named("TipsPopup").activeSelf);
+        Play("Level7");
+        Assert.False(Named("Dialogues/Window").activeSelf);
+    }
+
+    // In play, job 3: the first small loss past level 5 gives two heals and waits for one; the first switch offers one block.
+    [Fact]
+    public void HealGivesLifeBackAndTheFirstSwitchOffersOneBlock()
+    {
+        Play("Level8");
+        Drop("SingleQuadPiece", "East/Lane 1/Cell1");
+        Assert.Equal((6, "2"), (Life(), Text("PowerUps/Heal")));
+        Type("call PowerUps.UseHeal");
+        Wait(2f);
+        Assert.Equal((7, GameController.choicepiece, "1"), (Life(), Find<GameManager>().gamecontrol, Text("PowerUps/Heal")));
+        SaveLoadLordaria.SetPowerUpSwitch(2);
+        Type("call PowerUps.UseSwitch");
+        Wait(0.3f);
+        Assert.Equal(0f, Tower().transform.eulerAngles.y, 1);
+        Assert.Contains("Spawn1/SingleQuadPiece(Clone)", Where());
+        Assert.True(SaveLoadLordaria.GetTutorialTriggered(40));
+        Wait(1f);
+        Assert.Equal((25f, "1"), ((float)Math.Round(Tower().transform.eulerAngles.y), Text("PowerUps/Switch")));
+    }
+
+    // In play, job 4: each buddy's power, as the power table gives it for the buddy's level.
+    [Fact]
+    public void TheDolphinsShieldTakesTheFirstLoss()
+    {
+        PlayWith(1);
+        Assert.Equal("1/7", Text("Shield/shieldlabel"));
+        Drop("SingleQuadPiece", "East/Lane 1/Cell1");
+        Assert.Equal(7, Life());
+        Assert.True(Named("Life/Block7").GetComponent<Animator>().GetBool("isdolphin"));
+    }
+
+    [Fact]
+    public void TheJellyfishSavesALifeBlockAsOftenAsItsTableSays()
+    {
+        PlayWith(21);
+        Assert.Equal("1", Text("PowerUps/BuddyPower"));
+        Drop("SingleQuadPiece", "East/Lane 1/Cell1");
+        Assert.Equal((7, "0"), (Life(), Text("PowerUps/BuddyPower")));
+    }
+
+    [Fact]
+    public void TheCrabAddsItsShareOfTheComboTime()
+    {
+        PlayWith(6);
+        Drop("SingleQuadPiece", "East/Lane 0/Cell0");
+        Assert.Equal("+ 1", Text("Combo/buddyText"));
+        for (int i = 0; i < 150 && Text("PowerUps/BuddyPower") == "0"; i++) Wait(0.1f);
+        Assert.Equal("1", Text("PowerUps/BuddyPower"));
+        Wait(0.8f);
+        Assert.True(Named("CrabClock").activeSelf);
+        Assert.False(Named("Combo/Clock").GetComponent<Animator>().GetBool("close"));
+        Wait(0.4f);
+        Assert.False(Named("CrabClock").activeSelf);
+    }
+
+    [Fact]
+    public void TheOctopusGivesGoldOnATopCombo()
+    {
+        PlayWith(11);
+        Combo combo = Find<Combo>();
+        for (int i = 0; i < 4; i++) combo.ComboLordaria();
+        Find<GameManager>().Score(120, false);
+        Wait(2f);
+        Assert.Equal(3, Find<GameManager>().extraGoldBuddy);
+        Assert.StartsWith("3", Text("Combo/octopusGoldLabel"));
+    }
+
+    [Fact]
+    public void TheSharkSwapsAPieceForOneBlockAfterABomb()
+    {
+        PlayWith(16);
+        Assert.Equal("1", Text("PowerUps/BuddyPower"));
+        SaveLoadLordaria.SetSharkPiece();
+        Drop("SingleQuadPiece", "East/Lane 0/Cell0");
+        Wait(2f);
+        Assert.Contains("Spawn1/SingleQuadPiece(Clone)", Where());
+        Assert.False(SaveLoadLordaria.GetSharkPiece());
+    }
+
+    // In play, job 5: the map's endless stage puts a new lane on each face after each turn.
+    [Fact]
+    public void TheEndlessStageGrowsAfterEachTurn()
+    {
+        Play("Endless");
+        int lanes = Tower().actualmaxlines;
+        string first = Where().Split('\n').First(l => l.StartsWith("piece "));
+        Drop(first.Substring(first.LastIndexOf('/') + 1, first.IndexOf("(Clone)") - first.LastIndexOf('/') - 1), "East/Lane 3/Cell0");
+        Assert.Equal(lanes + 1, Tower().actualmaxlines);
+        Assert.Equal(lanes + 1, Named("North").transform.childCount);
     }
 }
