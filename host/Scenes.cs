@@ -164,12 +164,9 @@ public static class Scenes
         levels.betaprize = Window("BetaPrize", null);
         levels.timeprize = Window("TimePrize", null);
 
-        // The store, as far as the map's jobs open it: the endless energy bought with pearls.
+        // The store, with its items, promotion and Seeds entry.
         GameObject store = Store(typeof(StoreManager)).store;
         Shop(store).isLevelSelectStore = true;
-        StoreUIComponent item = Make("TimeEnergy", store.transform, typeof(StoreUIComponent), typeof(Animator), typeof(Button)).GetComponent<StoreUIComponent>();
-        item.prefabID = "timeenergy";
-        item.animator = item.GetComponent<Animator>();
     }
 
     // The shapes of the pieces, in cells from the piece's pivot block; a picked piece is scaled by 1.42, so its blocks
@@ -515,7 +512,8 @@ public static class Scenes
         cell.padlocksInoxSprites = cell.padlocksGameObjects.Select(p => Make("Inox", p.transform, typeof(Image)).GetComponent<Image>()).ToArray();
 
         // The store panel, as far as the diorama opens it: gold for an evolution, pearls to force one, runes and wands.
-        StoreContextManager context = Store();
+        StoreContextManager context = Store(typeof(StoreManager));
+        Shop(context.store);
 
         // The bag, opened by its toggle, and the fossil in it.
         BagController bag = Make("Bag", null, typeof(BagController)).GetComponent<BagController>();
@@ -562,6 +560,47 @@ public static class Scenes
         shop.confirmpopup = Window("Bought", store.transform);
         shop.waitpopup = Hidden("StoreWait", store.transform);
         shop.errorpopup = Hidden("Error", store.transform);
+
+        // One entry per item of the store's table, in the section that sells it; a real-money item by its product.
+        Transform In(string section) { return Enumerable.Range(0, store.transform.childCount).Select(store.transform.GetChild).FirstOrDefault(t => t.name == section) ?? store.transform; }
+        var items = new Dictionary<string, StoreUIComponent>();
+        foreach (var (section, id, name, product) in new[] {
+            ("GoldStore", "gold1", "Gold1", ""), ("GoldStore", "gold2", "Gold2", ""), ("EnergyStore", "energy1", "Energy1", ""),
+            ("EnergyStore", "timeenergy", "TimeEnergy", ""), ("KeyStore", "loot1", "Key1", ""), ("", "magicwand1", "MagicWand1", ""),
+            ("", "normalrune", "NormalRune", ""), ("", "rarerune", "RareRune", ""), ("", "buddy1", "Buddy1", ""),
+            ("PearlStore", "pearl1", "Pearl1", "buypearlpack100"), ("PearlStore", "pearl2", "Pearl2", "buypearlpack550"),
+            ("PearlStore", "pearl3", "Pearl3", "buypearlpack1200") })
+        {
+            StoreUIComponent item = Make(name, In(section), typeof(StoreUIComponent), typeof(Animator), typeof(Button)).GetComponent<StoreUIComponent>();
+            item.prefabID = id;
+            item.inAPPID = product;
+            item.animator = item.GetComponent<Animator>();
+            item.priceLabel = Label("Price", item.transform);
+            item.amountLabel = Label("Amount", item.transform);
+            item.buddytype = item.buddycolor = 1;
+            items[name] = item;
+        }
+        foreach (string id in new[] { "Pearl2", "Pearl3" })
+        {
+            StoreUIComponent item = items[id];
+            item.freeamountLabel = Label("Free", item.transform);
+            item.paidamountLabel = Label("Paid", item.transform);
+        }
+
+        // The daily promotion and the Seeds box of pearls, in the pearl store.
+        StorePromotion promotion = Make("Promotion", In("PearlStore"), typeof(StorePromotion), typeof(Animator), typeof(Button)).GetComponent<StorePromotion>();
+        promotion.promoEnergy = Hidden("PromoEnergy", promotion.transform);
+        promotion.promoPearls = Hidden("PromoPearls", promotion.transform);
+        promotion.promoMagicWand = Hidden("PromoMagicWand", promotion.transform);
+        promotion.promoGold = Hidden("PromoGold", promotion.transform);
+        promotion.offerPriceLabel = Label("Price", promotion.transform);
+        promotion.offerDescription = Label("Description", promotion.transform);
+        promotion.offerTimer = Label("Timer", promotion.transform);
+        promotion.freeAmount = Label("Free", promotion.transform);
+        promotion.promoanim = promotion.GetComponent<Animator>();
+        promotion.promobtn = promotion.GetComponent<Button>();
+        promotion.spritesfree = Enumerable.Range(1, 4).Select(i => new Sprite { name = "promotion " + i }).ToArray();
+        Make("Seeds", In("PearlStore"), typeof(SeedsLordaria), typeof(Button));
         return shop;
     }
 

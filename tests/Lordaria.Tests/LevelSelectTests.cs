@@ -124,7 +124,7 @@ public class LevelSelectTests : Game
         StartServer("2");
         SaveLoadLordaria.SetPearl(100);
         Map();
-        Type("call StorePanel GameObject.SetActive true", "call TimeEnergy StoreUIComponent.Purchase", "call StoreManager.BuyTimeEnergy");
+        Type("call StoreContextManager.NoEnergy", "call TimeEnergy StoreUIComponent.Purchase", "call StoreManager.BuyTimeEnergy");
         Assert.Equal(("60", "Endless energy"), (Text("BuyPopup/Price"), Text("BuyPopup/Title")));
         Type("call StoreManager.ConfirmPurchase");
         Wait(5.5f);
@@ -277,7 +277,7 @@ public class LevelSelectTests : Game
         Type("call LanguageManagerUI.ChangeLanguage", "call Options GameObject.SetActive true");
         Assert.Equal(Languages.Portuguese, SaveLoadLanguage.Load());
         Assert.Equal("Português", Text("Language/Label"));
-        Type("call StorePanel GameObject.SetActive true", "call TimeEnergy StoreUIComponent.Purchase", "call StoreManager.BuyTimeEnergy");
+        Type("call StoreContextManager.NoEnergy", "call TimeEnergy StoreUIComponent.Purchase", "call StoreManager.BuyTimeEnergy");
         Assert.Equal("Energia sem fim", Text("BuyPopup/Title"));
         Restart();
         Map();

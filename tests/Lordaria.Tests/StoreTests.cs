@@ -37,4 +37,54 @@ public class StoreTests : Game
         Wait(1.1f);
         Assert.True(shop.confirmpopup.activeSelf);
     }
+
+    /// <summary>The map's store, opened on one of its sections.</summary>
+    static void MapStore(string context)
+    {
+        Load("LevelSelect");
+        Wait(1.5f);
+        Type("call StoreContextManager." + context);
+    }
+
+    // Stores, job 1: an item for pearls is shown, debited and given, the price turning red when the money is short.
+    [Fact]
+    public void GoldBoughtWithPearlsTakesThePriceAndGivesTheGold()
+    {
+        SaveLoadLordaria.SetPearl(40);
+        MapStore("ContextGold");
+        Assert.Equal((Color.white, Color.red), (Named("Gold1/Price").GetComponent<UnityEngine.UI.Text>().color, Named("Gold2/Price").GetComponent<UnityEngine.UI.Text>().color));
+        Type("call Gold1 StoreUIComponent.Purchase", "call StoreManager.BuyGold");
+        Assert.Equal(("10", "500"), (Text("BuyPopup/Price"), Text("BuyPopup/Amount")));
+        Type("call StoreManager.ConfirmPurchase");
+        Wait(1f);
+        Assert.Equal((30, 500), (SaveLoadLordaria.GetPearl(), SaveLoadLordaria.GetCoins()));
+        Assert.Equal("500", Text("HUD/Gold"));
+    }
+
+    [Fact]
+    public void TooFewPearlsOpenTheNoMoneyPopupAndFromItThePearlStore()
+    {
+        MapStore("ContextGold");
+        Type("call Gold1 StoreUIComponent.Purchase", "call StoreManager.BuyGold");
+        Assert.True(Named("NoMoney").activeSelf);
+        Assert.False(Named("BuyPopup").activeSelf);
+        Type("call StoreContextManager.ContextPearl");
+        Assert.True(Named("PearlStore").activeSelf);
+        Assert.False(Named("GoldStore").activeSelf);
+    }
+
+    // Stores, job 3: a real-money item shows the product's price and, unpaid, gives nothing.
+    [Fact]
+    public void ARealMoneyItemShowsItsProductsPriceAndGivesNothingUnpaid()
+    {
+        MapStore("ContextPearl");
+        Assert.False(Named("Pearl2").GetComponent<UnityEngine.UI.Button>().interactable);
+        StartServer();
+        MapStore("ContextPearl");
+        Assert.Equal(("$4.99", "500", "50"), (Text("Pearl2/Price"), Text("Pearl2/Free"), Text("Pearl2/Paid")));
+        Type("call Pearl2 StoreUIComponent.Purchase", "call StoreManager.BuyINAPP");
+        Wait(1f);
+        Assert.Contains("Purchase buypearlpack550 $4.99: not paid", output.ToString());
+        Assert.Equal(0, SaveLoadLordaria.GetPearl());
+    }
 }
