@@ -536,7 +536,7 @@ public static class Scenes
     /// <summary>The store: the manager of its sections on an object that stays active, and its panel, a window with the sections.</summary>
     static StoreContextManager Store(params Type[] panel)
     {
-        StoreContextManager context = Make("Store", null, typeof(StoreContextManager)).GetComponent<StoreContextManager>();
+        StoreContextManager context = Make("StoreContext", null, typeof(StoreContextManager)).GetComponent<StoreContextManager>();
         context.store = Window("StorePanel", context.transform, panel);
         context.contexts = new[] { "PearlStore", "GoldStore", "EnergyStore", "KeyStore" }.Select(name => Hidden(name, context.store.transform)).ToArray();
         return context;
@@ -600,7 +600,12 @@ public static class Scenes
         promotion.promoanim = promotion.GetComponent<Animator>();
         promotion.promobtn = promotion.GetComponent<Button>();
         promotion.spritesfree = Enumerable.Range(1, 4).Select(i => new Sprite { name = "promotion " + i }).ToArray();
-        Make("Seeds", In("PearlStore"), typeof(SeedsLordaria), typeof(Button));
+        StoreUIComponent seeds = Make("Seeds", In("PearlStore"), typeof(SeedsLordaria), typeof(StoreUIComponent), typeof(Animator), typeof(Button)).GetComponent<StoreUIComponent>();
+        seeds.prefabID = "promopearl";
+        seeds.inAPPID = "box-of-pearls";
+        seeds.animator = seeds.GetComponent<Animator>();
+        seeds.priceLabel = Label("Price", seeds.transform);
+        Make("SeedsMessage", null, typeof(Seeds));
         return shop;
     }
 

@@ -1,11 +1,14 @@
-// Stand-in for the Seeds in-app message SDK: prints what was asked; a requested message loads, a shown one is seen and dismissed.
+// Stand-in for the Seeds in-app message SDK, the object a scene holds: prints what was asked; a requested message loads a frame later,
+// and a shown one stays until the player clicks it (Click) or closes it (Dismiss).
 using System;
 using System.Collections.Generic;
+using UnityEngine;
 
-public class Seeds
+public class Seeds : MonoBehaviour
 {
-    public static readonly Seeds Instance = new Seeds();
+    public static Seeds Instance;
     readonly HashSet<string> loaded = new HashSet<string>();
+    string shown;
 
     public event Action<string> OnInAppMessageClicked;
     public event Action<string> OnInAppMessageDismissed;
@@ -14,11 +17,20 @@ public class Seeds
     public event Action<string> OnInAppMessageShownInsuccessfully;
     public event Action<string> OnNoInAppMessageFound;
 
+    void Awake() { Instance = this; }
+
     public bool IsInAppMessageLoaded(string messageId) { return loaded.Contains(messageId); }
 
     public void RequestInAppMessage(string messageId, string manualPrice)
     {
         Console.WriteLine("Seeds request " + messageId + " " + manualPrice);
+        StartCoroutine(Load(messageId));
+    }
+
+    // The message arrives from the network a frame later.
+    System.Collections.IEnumerator Load(string messageId)
+    {
+        yield return null;
         loaded.Add(messageId);
         OnInAppMessageLoadSucceeded?.Invoke(messageId);
     }
@@ -27,7 +39,19 @@ public class Seeds
     {
         Console.WriteLine("Seeds show " + messageId);
         loaded.Remove(messageId);
+        shown = messageId;
         OnInAppMessageShownSuccessfully?.Invoke(messageId);
-        OnInAppMessageDismissed?.Invoke(messageId);
+    }
+
+    public void Click() { Close(OnInAppMessageClicked); }
+
+    public void Dismiss() { Close(OnInAppMessageDismissed); }
+
+    void Close(Action<string> answer)
+    {
+        if (shown == null) return;
+        string messageId = shown;
+        shown = null;
+        answer?.Invoke(messageId);
     }
 }

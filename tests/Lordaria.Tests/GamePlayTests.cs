@@ -458,4 +458,26 @@ public class GamePlayTests : Game
         Assert.Equal(lanes + 1, Tower().actualmaxlines);
         Assert.Equal(lanes + 1, Named("North").transform.childCount);
     }
+
+    // Stores, job 4: endless energy bought in the party's store freezes the energy; Play spends nothing until it expires.
+    [Fact]
+    public void EndlessEnergyBoughtInPlayLetsThePartyPlayForNothingUntilItExpires()
+    {
+        StartServer();
+        SaveLoadLordaria.SetPearl(60);
+        SaveLoadLordaria.SetEnergy(10);
+        SaveLoadLordaria.SetMyBuddies(1, 1);
+        SaveLoadLordaria.SetTutoriaTriggered(5);
+        Play("Level7");
+        Type("call StoreContextManager.NoEnergy", "call TimeEnergy StoreUIComponent.Purchase", "call StoreManager.BuyTimeEnergy", "call StoreManager.ConfirmPurchase");
+        Wait(6f);
+        Assert.Equal(0, SaveLoadLordaria.GetPearl());
+        Assert.True(Named("HUD/Energy").GetComponent<Animator>().GetBool("freeze"));
+        Type("call Party.PlayLordaria");
+        Assert.Equal(10, SaveLoadLordaria.GetEnergy());
+        SaveLoadLordaria.SetTimeEnergy(DateTime.Now.AddMinutes(-1).ToString());
+        Play("Level7");
+        Type("call Party.PlayLordaria");
+        Assert.Equal((7, false), (SaveLoadLordaria.GetEnergy(), SaveLoadLordaria.GetHasTimeEnergy()));
+    }
 }

@@ -68,7 +68,7 @@ public class StoreTests : Game
         Type("call Gold1 StoreUIComponent.Purchase", "call StoreManager.BuyGold");
         Assert.True(Named("NoMoney").activeSelf);
         Assert.False(Named("BuyPopup").activeSelf);
-        Type("call StoreContextManager.ContextPearl");
+        Type("call StoreManager.NoMoney");
         Assert.True(Named("PearlStore").activeSelf);
         Assert.False(Named("GoldStore").activeSelf);
     }
@@ -85,6 +85,41 @@ public class StoreTests : Game
         Type("call Pearl2 StoreUIComponent.Purchase", "call StoreManager.BuyINAPP");
         Wait(1f);
         Assert.Contains("Purchase buypearlpack550 $4.99: not paid", output.ToString());
+        Assert.Equal(0, SaveLoadLordaria.GetPearl());
+    }
+
+    // Stores, job 5: online, one of four offers with a countdown to midnight, another the next day, bought unpaid.
+    [Fact]
+    public void TheDailyPromotionCountsDownToMidnightAndChangesTheNextDay()
+    {
+        MapStore("ContextPearl");
+        Assert.False(Named("Promotion").GetComponent<UnityEngine.UI.Button>().interactable);
+        StartServer();
+        MapStore("ContextPearl");
+        Wait(2f);
+        int offer = SaveLoadLordaria.GetLastPromoID();
+        Assert.InRange(offer, 0, 3);
+        Assert.StartsWith((23 - System.DateTime.Now.Hour).ToString("00") + ":", Text("Promotion/Timer"));
+        Type("call StorePromotion.BuyOffer");
+        Assert.Contains(": not paid", output.ToString());
+        SaveLoadLordaria.SetPromoEnergy(System.DateTime.Now.AddDays(-1).ToString());
+        MapStore("ContextPearl");
+        Assert.NotEqual(offer, SaveLoadLordaria.GetLastPromoID());
+    }
+
+    // Stores, job 6: the Seeds box of pearls is asked for, shown, and a click starts its real-money purchase, unpaid.
+    [Fact]
+    public void TheSeedsBoxOfPearlsIsShownAndAClickBuysItUnpaid()
+    {
+        StartServer();
+        MapStore("ContextPearl");
+        Type("call Seeds StoreUIComponent.Purchase", "call SeedsLordaria.ShowOrLoadSeedsPromo");
+        Wait(0.5f);
+        Assert.Contains("Seeds show box-of-pearls", output.ToString());
+        Assert.True(Named("StoreWait").activeSelf);
+        Type("call Seeds.Click");
+        Assert.Contains("Purchase box-of-pearls $2.99: not paid", output.ToString());
+        Assert.False(Named("StoreWait").activeSelf);
         Assert.Equal(0, SaveLoadLordaria.GetPearl());
     }
 }
