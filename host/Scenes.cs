@@ -217,6 +217,25 @@ public static class Scenes
         list.buddyPrefab = Engine.MakePrefab(BuddyEntry(Make("Buddy", null, typeof(Buddies), typeof(Button), typeof(Animator))).gameObject);
         Make("Entry", party.transform, typeof(EntryParty), typeof(Animator));
 
+        // The party's ranking of the level (the global top three, or the friends' top ten) and its Facebook button.
+        RankingManager ranking = Make("Ranking", party.transform, typeof(RankingManager)).GetComponent<RankingManager>();
+        ranking.isPartyRanking = true;
+        ranking.rankingTransform = Make("List", ranking.transform).transform;
+        ranking.facebookGroup = Make("FacebookGroup", ranking.transform, typeof(Animator));
+        ranking.spritesDefault = new[] { new Sprite { name = "default photo" } };
+        RankingComponent row = Make("Row", null, typeof(RankingComponent), typeof(Animator)).GetComponent<RankingComponent>();
+        row.foto = Make("Photo", row.transform, typeof(RawImage)).GetComponent<RawImage>();
+        row.score = Label("Score", row.transform);
+        row.position = Label("Position", row.transform);
+        row.defaultgameobject = Hidden("Default", row.transform, typeof(Image));
+        row.deafulImage = row.defaultgameobject.GetComponent<Image>();
+        row.rankinganim = row.GetComponent<Animator>();
+        ranking.prefabRanking = Engine.MakePrefab(row.gameObject);
+        Facebookingame facebook = Make("Facebook", ranking.facebookGroup.transform, typeof(Facebookingame)).GetComponent<Facebookingame>();
+        facebook.facebookON = Make("FacebookON", facebook.transform);
+        facebook.facebookOFF = Make("FacebookOFF", facebook.transform);
+        facebook.popupwait = Hidden("FacebookWait", facebook.transform);
+
         // The tower: four faces turned a quarter apart, so that face f is in front when the tower is turned 90·f.
         TowerConstruct tower = Make("Tower", null, typeof(TowerConstruct)).GetComponent<TowerConstruct>();
         string[] faces = { "East", "South", "North", "West" };

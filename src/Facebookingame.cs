@@ -213,6 +213,7 @@ public class Facebookingame : MonoBehaviour {
 		}else{
 		string _cadastrarjogador = Encripty.CalculateSHA1(facebookPictureURL+facebookID+""+facebookName+DatabaseAcess.instance.sha1cadastrarjogador);
 			StartCoroutine(DatabaseAcess.instance.Cadastrarjogador(facebookName,facebookID,facebookPictureURL,"","",SaveLoadLordaria.GetActualWorldLevel (),_worldlvl,_cadastrarjogador,(player)=>{
+				SaveLoadLordaria.SetFacebook("true");
 
 				string friendsString = "";
 

@@ -91,7 +91,8 @@ public static class Program
                         { "posicao", (i + 1).ToString() }, { "nome", p.nome == "" ? "Player " + p.id : p.nome },
                         { "foto", p.foto }, { "pontos", scores[(p.id, field("leve"), field("mund"))].ToString() }
                     }).ToList();
-                return new Dictionary<string, object> { { "error", 0 }, { "ranking", ranking } };
+                // An empty ranking has no list: the game then posts the player's score of 0 and asks again.
+                return ranking.Count == 0 ? Error(0) : new Dictionary<string, object> { { "error", 0 }, { "ranking", ranking } };
             default:
                 return Error(5);
         }

@@ -46,7 +46,9 @@ namespace UnityEngine
                 var handler = new HttpClientHandler { UseProxy = proxy != "", Proxy = proxy != "" ? new WebProxy(proxy) : null };
                 clients[proxy] = client = new HttpClient(handler) { Timeout = TimeSpan.FromSeconds(10) };
             }
-            return client.SendAsync(message);
+            // An address that is not one fails as a request does, with its error.
+            try { return client.SendAsync(message); }
+            catch (InvalidOperationException e) { return Task.FromException<HttpResponseMessage>(e); }
         }
 
         public bool isDone
