@@ -115,7 +115,8 @@ public static class Scenes
         LevelSelectRewaeded ad = Make("FreeAd", hud, typeof(Button), typeof(Animator), typeof(LevelSelectRewaeded)).GetComponent<LevelSelectRewaeded>();
         ad.advlevelselectanim = ad.GetComponent<Animator>();
         ad.timeradvlevelselect = Label("Timer", ad.transform);
-        GameObject diorama = Make("DioramaButton", hud, typeof(Button), typeof(LevelLoader));
+        GameObject diorama = Make("DioramaButton", hud, typeof(Button), typeof(LevelLoader), typeof(AnalizeBtnClick));
+        diorama.GetComponent<AnalizeBtnClick>().buttonname = BtnClickName.btndiorama;
         diorama.GetComponent<LevelLoader>().scene = Levelsname.Diorama;
         levels.dioramaButton = diorama.GetComponent<Button>();
         levels.goToDiorama = Window("GoToDiorama", hud);
@@ -231,7 +232,8 @@ public static class Scenes
         row.deafulImage = row.defaultgameobject.GetComponent<Image>();
         row.rankinganim = row.GetComponent<Animator>();
         ranking.prefabRanking = Engine.MakePrefab(row.gameObject);
-        Facebookingame facebook = Make("Facebook", ranking.facebookGroup.transform, typeof(Facebookingame)).GetComponent<Facebookingame>();
+        Facebookingame facebook = Make("Facebook", ranking.facebookGroup.transform, typeof(Facebookingame), typeof(AnalizeBtnClick)).GetComponent<Facebookingame>();
+        facebook.GetComponent<AnalizeBtnClick>().buttonname = BtnClickName.btnranking;
         facebook.facebookON = Make("FacebookON", facebook.transform);
         facebook.facebookOFF = Make("FacebookOFF", facebook.transform);
         facebook.popupwait = Hidden("FacebookWait", facebook.transform);

@@ -54,6 +54,7 @@ public class FacebookManager : MonoBehaviour
         else
         {
             FB.ActivateApp();
+            OnInitCompleted();
         }
 
     }

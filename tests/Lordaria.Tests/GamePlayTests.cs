@@ -4,14 +4,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>A level in play, reached from the map as a player reaches it, with the pieces dragged by the pointer.</summary>
-public class GamePlayTests : Game
+/// <summary>A level reached from the map as a player reaches it, with the pieces dragged by the pointer.</summary>
+public abstract class Playing : Game
 {
-    static int Life() { return Find<UI_manager>().lifepoints; }
-    static TowerConstruct Tower() { return Find<TowerConstruct>(); }
-
     /// <summary>The map, every level opened by its cheat button unless it is the first, then the level chosen there; the player is past the tutorial unless said.</summary>
-    static void Play(string level, bool tutorialDone = true, params string[] onTheMap)
+    protected static void Play(string level, bool tutorialDone = true, params string[] onTheMap)
     {
         if (tutorialDone) SaveLoadLordaria.SetTutorial("true");
         Load("LevelSelect");
@@ -23,7 +20,7 @@ public class GamePlayTests : Game
     }
 
     /// <summary>What the where command prints now.</summary>
-    string Where()
+    protected string Where()
     {
         int from = output.ToString().Length;
         Type("where");
@@ -31,17 +28,17 @@ public class GamePlayTests : Game
     }
 
     /// <summary>The two numbers after the key on the line of where's output that starts so.</summary>
-    static string Point(string where, string line, string key)
+    protected static string Point(string where, string line, string key)
     {
         string found = where.Split('\n').First(l => l.StartsWith(line) && l.Contains(key));
         string[] words = found.Substring(found.IndexOf(key) + key.Length).Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
         return words[0] + " " + words[1];
     }
 
-    static string Blocks(string where, string shape) { string line = where.Split('\n').First(l => l.Contains("/" + shape + "(Clone)")); return line.Substring(line.IndexOf("blocks ")).Trim(); }
+    protected static string Blocks(string where, string shape) { string line = where.Split('\n').First(l => l.Contains("/" + shape + "(Clone)")); return line.Substring(line.IndexOf("blocks ")).Trim(); }
 
     /// <summary>Presses the offered piece of that shape, drags it until its leading block is over the cell, and lets it go.</summary>
-    void Drop(string shape, string cell)
+    protected void Drop(string shape, string cell)
     {
         Type("press " + Point(Where(), "piece PieceManager/Spawn", shape + "(Clone): press "));
         Wait(0.5f);
@@ -50,6 +47,13 @@ public class GamePlayTests : Game
         Type("release");
         Wait(3f);
     }
+}
+
+/// <summary>A level in play.</summary>
+public class GamePlayTests : Playing
+{
+    static int Life() { return Find<UI_manager>().lifepoints; }
+    static TowerConstruct Tower() { return Find<TowerConstruct>(); }
 
     // Job 1: the party opens with the level's stage, missions, life and energy; a buddy goes in and out; Play spends 3 energy.
     [Fact]

@@ -247,6 +247,8 @@ public class LevelSelectTests : Game
         Type("call LevelManager.PushControl", "pause");
         Assert.True(Named("PushON").activeSelf);
         Assert.Contains("Push 1 in 9000 s", output.ToString());
+        Type("resume", "pause");
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(output.ToString(), "Push "));
     }
 
     [Fact]
