@@ -156,9 +156,9 @@ public class StoreFossil : MonoBehaviour
         {
             int _buddyquant = 0;
 
-            for (int _typ = 0; _typ < 5; _typ++)
+            for (int _typ = 1; _typ <= 5; _typ++)
             {
-                for (int _nam = 0; _nam < 5; _nam++)
+                for (int _nam = 1; _nam <= 5; _nam++)
                 {
                     if (SaveLoadLordaria.GetMyBuddies(_typ, _nam))
                     {
@@ -251,9 +251,9 @@ public class StoreFossil : MonoBehaviour
         {
             int _buddyquant = 0;
 
-            for (int _typ = 0; _typ < 5; _typ++)
+            for (int _typ = 1; _typ <= 5; _typ++)
             {
-                for (int _nam = 0; _nam < 5; _nam++)
+                for (int _nam = 1; _nam <= 5; _nam++)
                 {
                     if (SaveLoadLordaria.GetMyBuddies(_typ, _nam))
                     {

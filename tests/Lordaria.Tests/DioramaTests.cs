@@ -162,6 +162,19 @@ public class DioramaTests : Game
         Assert.True(Named("StorePanel").activeSelf);
     }
 
+    [Fact]
+    public void TheFifthBuddyIsReportedAsAnAchievementWhateverItsGroup()
+    {
+        SaveLoadLordaria.SetMaxLevel(8, WorldLevels.world1);
+        for (int i = 1; i <= 4; i++) SaveLoadLordaria.SetMyBuddies(5, i);
+        SaveLoadLordaria.SetMagicWand(1);
+        SaveLoadLordaria.SetCharacterPieces(5);
+        Diorama();
+        Type("call BagToggle Toggle.set_isOn true", "call Fossil StoreFossil.UnlockNormalBTN");
+        Wait(5f);
+        Assert.Contains("Social achievement achievement_buddies", output.ToString());
+    }
+
     // Job 6: the bag opens from its toggle and closes from its button.
     [Fact]
     public void TheBagOpensAndCloses()
