@@ -584,7 +584,6 @@ public static class Scenes
 
         // One entry per item of the store's table, in the section that sells it; a real-money item by its product.
         Transform In(string section) { return Enumerable.Range(0, store.transform.childCount).Select(store.transform.GetChild).FirstOrDefault(t => t.name == section) ?? store.transform; }
-        var items = new Dictionary<string, StoreUIComponent>();
         foreach (var (section, id, name, product) in new[] {
             ("GoldStore", "gold1", "Gold1", ""), ("GoldStore", "gold2", "Gold2", ""), ("EnergyStore", "energy1", "Energy1", ""),
             ("EnergyStore", "timeenergy", "TimeEnergy", ""), ("KeyStore", "loot1", "Key1", ""), ("", "magicwand1", "MagicWand1", ""),
@@ -599,13 +598,11 @@ public static class Scenes
             item.priceLabel = Label("Price", item.transform);
             item.amountLabel = Label("Amount", item.transform);
             item.buddytype = item.buddycolor = 1;
-            items[name] = item;
-        }
-        foreach (string id in new[] { "Pearl2", "Pearl3" })
-        {
-            StoreUIComponent item = items[id];
-            item.freeamountLabel = Label("Free", item.transform);
-            item.paidamountLabel = Label("Paid", item.transform);
+            if (product != "")
+            {
+                item.freeamountLabel = Label("Free", item.transform);
+                item.paidamountLabel = Label("Paid", item.transform);
+            }
         }
 
         // The daily promotion and the Seeds box of pearls, in the pearl store.

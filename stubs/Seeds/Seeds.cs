@@ -1,5 +1,5 @@
 // Stand-in for the Seeds in-app message SDK, the object a scene holds: prints what was asked; a requested message loads a frame later,
-// and a shown one stays until the player clicks it (Click) or closes it (Dismiss).
+// and a shown one stays until the player clicks it (Click).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -43,15 +43,12 @@ public class Seeds : MonoBehaviour
         OnInAppMessageShownSuccessfully?.Invoke(messageId);
     }
 
-    public void Click() { Close(OnInAppMessageClicked); }
-
-    public void Dismiss() { Close(OnInAppMessageDismissed); }
-
-    void Close(Action<string> answer)
+    /// <summary>The player clicks the shown message.</summary>
+    public void Click()
     {
         if (shown == null) return;
         string messageId = shown;
         shown = null;
-        answer?.Invoke(messageId);
+        OnInAppMessageClicked?.Invoke(messageId);
     }
 }
