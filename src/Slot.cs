@@ -109,20 +109,12 @@ public class Slot : MonoBehaviour {
 		bombanim.SetInteger ("cooldown", bombcooldown);
 	}
 
-	//A bomba explode: ela e as casas ao lado ficam vazias e o jogador perde vida
+	//A bomba explode e a casa fica vazia
 	public IEnumerator BlockBombExplode () {
 		type = 1;
 		bombanim.SetTrigger ("explode");
 		yield return new WaitForSeconds (0.5f);
 		Break ();
-		foreach (GameObject _side in new GameObject[] { upblock, downblock, leftblock, rightblock }) {
-			if (_side != null && _side.GetComponent<Slot> ().CheckBlock ()) {
-				_side.GetComponent<Slot> ().Break ();
-			}
-		}
-		GameManager gamemanager = FindObjectOfType<GameManager> ();
-		gamemanager.GetTower ().UpdateBlocksList (false);
-		gamemanager.GetUImanager ().SetLife (-1, false);
-		gamemanager.GetUImanager ().DamageFX ();
+		FindObjectOfType<GameManager> ().GetTower ().UpdateBlocksList (false);
 	}
 }

@@ -871,6 +871,7 @@ public class TowerConstruct : MonoBehaviour {
 		#region Countdowns
 		if (blocksbomb != null) {
 			for (int i = 0; i < blocksbomb.Count; i++) {
+				if (blocksbomb[i] == null) continue;
 				blocksbomb[i].DecreaseCooldownBomb();
 				if (blocksbomb[i].GetCooldownBomb() <= 0) {
 					StartCoroutine(blocksbomb[i].BlockBombExplode());

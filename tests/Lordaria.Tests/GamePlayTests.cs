@@ -217,19 +217,36 @@ public class GamePlayTests : Playing
         Assert.False(Named("Combo/Clock").activeSelf);
     }
 
-    // Job 5 and its rule: a bomb whose count reaches zero explodes, emptying its cell and those beside it, and costs life.
+    // Job 5 and its rule: a bomb whose count reaches zero explodes and empties its cell; in the turn of a wasted piece, only the piece costs life.
     [Fact]
-    public void ABombReachingZeroExplodes()
+    public void ABombReachingZeroExplodesAndOnlyTheWastedPieceCostsLife()
     {
+        SaveLoadLordaria.SetTutoriaTriggered(40);
         Play("Level22");
         Slot bomb = Tower().GetComponentsInChildren<Slot>(false).Single(s => s.type == 4);
         bomb.SetCooldownBomb(1);
-        int life = Life();
-        Drop("SingleQuadPiece", "East/Lane 0/Cell1");
+        Drop("QuadFourPiece", "East/Lane 1/Cell2");
         Wait(2f);
         Assert.False(bomb.CheckBlock());
-        Assert.Equal(1, bomb.type);
-        Assert.Equal(life - 1, Life());
+        Assert.Equal((1, 8 - 2), (bomb.type, Life()));
+        Assert.Equal(2, Enumerable.Range(1, 8).Count(i => Named("Life/Block" + i).GetComponent<Animator>().Parameters().Any(p => p.Key == "fall")));
+    }
+
+    // A bomb whose line is cleared in the turn its count ends goes with the line, and goes off no more.
+    [Fact]
+    public void ABombClearedWithItsLineGoesOffNoMore()
+    {
+        SaveLoadLordaria.SetTutoriaTriggered(40);
+        Play("Level27");
+        Named("Tower/North/Lane 1/Cell3").GetComponent<Slot>().SetCooldownBomb(1);
+        Named("Tower/West/Lane 1/Cell3").GetComponent<Slot>().EngagePiece();
+        Type("call TowerConstruct.RotateTowerRight");
+        Wait(1f);
+        Drop("SingleQuadPiece", "South/Lane 1/Cell3");
+        Wait(2f);
+        Assert.Equal(1, SaveLoadLordaria.GetLinesBroken());
+        Assert.False(SaveLoadLordaria.GetSharkPiece());
+        Assert.DoesNotContain("Exception", output.ToString());
     }
 
     // Job 7: life runs out; the second chance by a rewarded ad gives 3 life back; cancelled, the defeat window and its chest.
@@ -478,10 +495,10 @@ public class GamePlayTests : Playing
         Assert.Equal(0, SaveLoadLordaria.GetPearl());
         Assert.True(Named("HUD/Energy").GetComponent<Animator>().GetBool("freeze"));
         Type("call Party.PlayLordaria");
-        Assert.Equal(10, SaveLoadLordaria.GetEnergy());
+        Assert.Equal(20, SaveLoadLordaria.GetEnergy());
         SaveLoadLordaria.SetTimeEnergy(DateTime.Now.AddMinutes(-1).ToString());
         Play("Level7");
         Type("call Party.PlayLordaria");
-        Assert.Equal((7, false), (SaveLoadLordaria.GetEnergy(), SaveLoadLordaria.GetHasTimeEnergy()));
+        Assert.Equal((17, false), (SaveLoadLordaria.GetEnergy(), SaveLoadLordaria.GetHasTimeEnergy()));
     }
 }
