@@ -480,7 +480,7 @@ public static class Scenes
         tanks.buddyAnim.AddActive("close", 0.5f, tanks.buddyCommand, false);
         tanks.buddyTextlabel = Label("Text", tanks.buddyCommand.transform);
         tanks.overlay = Hidden("Overlay", tanks.transform);
-        tanks.eccoTutorial = BuddyEntry(Make("Ecco", tanks.buddyCommand.transform, typeof(Buddies), typeof(Animator)));
+        tanks.eccoTutorial = BuddyEntry(Make("Ecco", tanks.transform, typeof(Buddies), typeof(Animator)));
         tanks.eccoTutorial.buddieID = "char_1_2";
 
         // The owned buddies, each entry opening its evolution.
@@ -513,7 +513,7 @@ public static class Scenes
         GameObject prisoner = Make("Prisoner", null, typeof(Buddies), typeof(PrisonerBuddy), typeof(Button), typeof(Animator));
         prisoner.GetComponent<PrisonerBuddy>().buddyInfo = BuddyEntry(prisoner);
         cell.buddyPrefab = Engine.MakePrefab(prisoner);
-        cell.unlockPopup = Window("Unlocked", cell.transform, typeof(Animator));
+        cell.unlockPopup = Window("Unlocked", prison.transform, typeof(Animator));
         cell.unlockPopupSprite1 = Picture("Form1", cell.unlockPopup.transform);
         cell.unlockPopupSprite2 = Picture("Form2", cell.unlockPopup.transform);
         cell.unlockPopupSprite3 = Picture("Form3", cell.unlockPopup.transform);

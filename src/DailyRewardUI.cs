@@ -139,7 +139,7 @@ public class DailyRewardUI : MonoBehaviour {
         switch (_index)
         {
             case 1:
-                SaveLoadLordaria.SetEnergy(_amount);
+                SaveLoadLordaria.SetEnergy(SaveLoadLordaria.GetEnergy() + _amount);
                 break;
             case 2:
                 SaveLoadLordaria.SetCoins(_amount);

@@ -22,7 +22,7 @@ public class LordariaPushs : MonoBehaviour {
 	/// <summary>
 	/// Each missing energy point takes minutes (5) minutes to refill, up to this cap.
 	/// </summary>
-	private int maxenergy = 30;
+	private int maxenergy = 18;
 	private int minutes = 5;
 
 	// Use this for initialization
@@ -74,7 +74,7 @@ public class LordariaPushs : MonoBehaviour {
 	//Energy full
 	void EnergyComplete(){
 		if (SaveLoadLordaria.GetEnergy () + SaveLoadLordaria.GetPremiumEnergy () < maxenergy) {
-			// Energy 20 plus premium 2 gives (30 - 22) * 5 * 60 = 2400 seconds.
+			// Energy 10 plus premium 2 gives (18 - 12) * 5 * 60 = 1800 seconds.
 			energyComplete = (maxenergy - (SaveLoadLordaria.GetEnergy () + SaveLoadLordaria.GetPremiumEnergy ())) * minutes * 60; 
 			SendPushAndroid (1, energyComplete, "Lordaria", lang.GetRow ("push_energycomplete")._TEXT,pushcolor);
 		}

@@ -334,13 +334,14 @@ public class PrisonManager : MonoBehaviour
 
     /// <summary>
     /// Commits whatever ConfirmCurrentBuddyToUnlock last staged, then follows the same save,
-    /// refresh and padlock steps as the overload above.
+    /// refresh and padlock steps as the overload above, and shows the new target's panel.
     /// </summary>
     public void SetCurrentBuddyToUnlock()
     {
         currentBuddyToUnlockID = newBuddyID;
         SaveLoadLordaria.SetCurrentBuddyToUnlock(currentBuddyToUnlockID);
         UpdateHud();
+        UpdateInfo();
         Locked();
     }
 
@@ -699,12 +700,12 @@ public class PrisonManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Scans rows buddy_6 through buddy_25 for the one whose _BUDDYID equals the ID and returns
-    /// that row key, or null if none matches; rows buddy_1 to buddy_5 are never checked here.
+    /// Scans rows buddy_1 through buddy_25 for the one whose _BUDDYID equals the ID and returns
+    /// that row key, or null if none matches.
     /// </summary>
     string ConvertIDToCount(string _id)
     {
-        for (int i = 6; i <= 25; i++)
+        for (int i = 1; i <= 25; i++)
         {
             string count = buddyCountString + i;
             var sorted = Google2u.BuddySortedSpreadsheet.Instance.GetRow(count);

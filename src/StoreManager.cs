@@ -68,6 +68,20 @@ public class StoreManager : MonoBehaviour
 	public void ReceivePurchaseInfo(StoreUIComponent _storecomponent)
 	{
 		storecomponent = _storecomponent;
+		ClearPicks();
+	}
+
+	//Uma escolha nova, ou uma compra feita, esquece o que foi escolhido antes
+	void ClearPicks()
+	{
+	    buygold = 0;
+	    buyenergy = 0;
+	    timeenergy = false;
+	    buykey = 0;
+	    buymagicwand = 0;
+	    buynormalrune = 0;
+	    buyrarerune = 0;
+	    buybuddy = 0;
 	}
 	
 	void PopulatePopup()
@@ -268,14 +282,6 @@ public class StoreManager : MonoBehaviour
 			GameAnalytics.NewDesignEvent(_designEventStringFinal, 1f);
 		}
 
-	    buygold = 0;
-	    buyenergy = 0;
-	    buykey = 0;
-	    buymagicwand = 0;
-	    buynormalrune = 0;
-	    buyrarerune = 0;
-	    buybuddy = 0;
-	    	    
         if(timeenergy)
         {
         	SaveLoadLordaria.SetHasTimeEnergy("true");
@@ -316,6 +322,7 @@ public class StoreManager : MonoBehaviour
 		if(party != null){
 			party.UpdateEnergy();
 		}
+		ClearPicks();
 	    ClosePopUp();
 	    popup.GetComponent<Animator>().SetTrigger("close");
 	}

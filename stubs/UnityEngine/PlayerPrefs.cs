@@ -33,7 +33,7 @@ namespace UnityEngine
         internal static void Reload()
         {
             string path = FilePath;
-            values = File.Exists(path)
+            values = File.Exists(path) && new FileInfo(path).Length > 0
                 ? JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(path))
                 : new Dictionary<string, JsonElement>();
         }

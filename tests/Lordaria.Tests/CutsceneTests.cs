@@ -20,4 +20,14 @@ public class CutsceneTests : Game
         Assert.Contains("GameAnalytics design cutsceneMeter:intro:startCutscene 1", output.ToString());
         Assert.Contains("LoadScene LevelSelect", output.ToString());
     }
+
+    // An empty prefs file, as touch makes it, holds no prefs: the game starts as a new player's.
+    [Fact]
+    public void AnEmptyPrefsFileStartsANewPlayer()
+    {
+        System.IO.File.WriteAllText(System.Environment.GetEnvironmentVariable("LORDARIA_PREFS"), "");
+        Restart();
+        Load("CG_Cena");
+        Assert.Equal((0, false), (SaveLoadLordaria.GetCoins(), SaveLoadLordaria.GetTutorial()));
+    }
 }

@@ -90,7 +90,7 @@ public class DioramaTests : Game
         Assert.Equal((5, 6), (SaveLoadLordaria.GetCharacterPieces(), SaveLoadLordaria.GetCharacterPiecesRare()));
         Assert.Equal("char_2_2", SaveLoadLordaria.GetNextBuddyToUnlock());
         Wait(1.5f);
-        Assert.True(Named("Unlocked").activeSelf);
+        Assert.True(Named("Unlocked").activeInHierarchy);
         Assert.Equal(Google2u.LordariaAtributos.Instance.GetRow("char_1_2")._Name, Text("unlockPopupNameLabel"));
     }
 
@@ -104,7 +104,37 @@ public class DioramaTests : Game
         Assert.Equal("Brisa", Text("confirmBuddyNameLabel"));
         Assert.Equal("char_1_2", SaveLoadLordaria.GetCurrentBuddyToUnlock());
         Type("call PrisonManager.SetCurrentBuddyToUnlock");
-        Assert.Equal(("char_1_4", "1", "3"), (SaveLoadLordaria.GetCurrentBuddyToUnlock(), Text("wandLockInfoLabel"), Text("runeNLockInfoLabel")));
+        Assert.Equal(("char_1_4", "Brisa", "1", "3"), (SaveLoadLordaria.GetCurrentBuddyToUnlock(), Text("buddyNameLabel"), Text("wandLockInfoLabel"), Text("runeNLockInfoLabel")));
+    }
+
+    // The rule: any first buddy the panel targets shows its costs, for a player who owns one of them or none.
+    [Theory]
+    [InlineData(true), InlineData(false)]
+    public void ThePrisonShowsTheCostsOfAFirstBuddy(bool ownsTheFirst)
+    {
+        SaveLoadLordaria.SetMaxLevel(8, WorldLevels.world1);
+        if (ownsTheFirst) SaveLoadLordaria.SetMyBuddies(1, 1);
+        Diorama();
+        Type("call PrisonWindow GameObject.SetActive true", "call Prison PrisonController.OpenPrison");
+        string target = SaveLoadLordaria.GetCurrentBuddyToUnlock();
+        Assert.EndsWith("_1", target);
+        Assert.Equal(Google2u.BuddySortedSpreadsheet.Instance.Rows.Single(r => r._BUDDYID == target)._MAGICWAND, Text("wandLockInfoLabel"));
+    }
+
+    // The evolution tutorial's Ecco stays to be evolved whichever of its two taps comes first.
+    [Theory]
+    [InlineData("DisableBuddyTutorial", "ManualCloseTutorial"), InlineData("ManualCloseTutorial", "DisableBuddyTutorial")]
+    public void TheEvolutionTutorialEvolvesEccoInEitherTapOrder(string first, string second)
+    {
+        SaveLoadLordaria.SetMaxLevel(8, WorldLevels.world1);
+        SaveLoadLordaria.SetTutoriaTriggered(18);
+        SaveLoadLordaria.SetCoins(150);
+        SaveLoadLordaria.SetPearl(1);
+        Diorama();
+        Type("call TanksManager." + first, "call TanksManager." + second, "call BuddieEvolution.BuyEvolution");
+        Wait(1f);
+        Assert.True(Named("WaitEvolution").activeSelf);
+        Assert.Equal(0, SaveLoadLordaria.GetCoins());
     }
 
     [Fact]

@@ -139,16 +139,17 @@ public class LevelSelectTests : Game
     public void TheFirstStartOfADayGivesItsPrizeOnce()
     {
         StartServer();
+        SaveLoadLordaria.SetEnergy(18);
         Map();
         Assert.True(Named("DailyPopup").activeSelf);
         Assert.Equal(1, Anim("DailyPopup").GetInteger("day"));
         Assert.Equal(("Day 15", "10 X Energy"), (Text("Day15"), Text("Prize1/Label")));
         Type("call PrizeManager.ClosePrizes");
-        Assert.Equal("10", Text("HUD/Energy"));
+        Assert.Equal("28", Text("HUD/Energy"));
         Restart();
         Map();
         Assert.False(Named("DailyPopup").activeSelf);
-        Assert.Equal((1, 10), (SaveLoadLordaria.GetDailyCount(), SaveLoadLordaria.GetEnergy()));
+        Assert.Equal((1, 28), (SaveLoadLordaria.GetDailyCount(), SaveLoadLordaria.GetEnergy()));
     }
 
     [Fact]
@@ -246,7 +247,7 @@ public class LevelSelectTests : Game
         Assert.DoesNotContain("Push ", output.ToString());
         Type("call LevelManager.PushControl", "pause");
         Assert.True(Named("PushON").activeSelf);
-        Assert.Contains("Push 1 in 9000 s", output.ToString());
+        Assert.Contains("Push 1 in 5400 s", output.ToString());
         Type("resume", "pause");
         Assert.Single(System.Text.RegularExpressions.Regex.Matches(output.ToString(), "Push "));
     }

@@ -73,6 +73,22 @@ public class StoreTests : Game
         Assert.False(Named("GoldStore").activeSelf);
     }
 
+    // The rule: a pick closed, or short of the money, buys nothing; a confirmation gives the item picked, once.
+    [Fact]
+    public void OnlyTheConfirmedPickIsGivenOnce()
+    {
+        StartServer();
+        SaveLoadLordaria.SetPearl(100);
+        MapStore("ContextGold");
+        Type("call Gold1 StoreUIComponent.Purchase", "call StoreManager.BuyGold", "call StoreManager.ClosePopUp", "call Buddy1 StoreUIComponent.Purchase", "call StoreManager.BuyBuddy");
+        Type("call StoreContextManager.NoEnergy", "call TimeEnergy StoreUIComponent.Purchase", "call StoreManager.BuyTimeEnergy", "call StoreManager.ConfirmPurchase");
+        Wait(2f);
+        string until = SaveLoadLordaria.GetTimeEnergy();
+        Type("call Energy1 StoreUIComponent.Purchase", "call StoreManager.BuyEnergy", "call StoreManager.ConfirmPurchase");
+        Wait(2f);
+        Assert.Equal((0, false, until), (SaveLoadLordaria.GetCoins(), SaveLoadLordaria.GetMyBuddies("char_1_1"), SaveLoadLordaria.GetTimeEnergy()));
+    }
+
     // Stores, job 3: a real-money item shows the product's price and, unpaid, gives nothing.
     [Fact]
     public void ARealMoneyItemShowsItsProductsPriceAndGivesNothingUnpaid()
