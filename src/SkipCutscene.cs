@@ -9,7 +9,7 @@ public class SkipCutscene : MonoBehaviour
 {
     public void SkipCutsceneName(string _cutscenename)
     {
-        GameAnalytics.NewDesignEvent("cutsceneMeter:" + _cutscenename + ":startCutscene:" + "skipCutscene", 1f);
+        GameAnalytics.NewDesignEvent("cutsceneMeter:" + _cutscenename + ":startCutscene:" + "skipCutscene:", 1f);
     }
 
     public void NoSkipCutsceneName(string _cutscenename)

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Animator: keeps its parameters and played state, and fires the animation events a scene gives it.
+// Stand-in for UnityEngine.Animator: keeps its parameters and fires the animation events a scene gives it.
 using System;
 using System.Collections.Generic;
 
@@ -7,7 +7,6 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         [NonSerialized] readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
-        [NonSerialized] public string state = "";
         List<AnimatorEvent> events = new List<AnimatorEvent>();
 
         /// <summary>
@@ -46,8 +45,7 @@ namespace UnityEngine
         public void SetFloat(string name, float value) { parameters[name] = value; }
         public bool GetBool(string name) { object v; return parameters.TryGetValue(name, out v) && v is bool b && b; }
         public int GetInteger(string name) { object v; return parameters.TryGetValue(name, out v) && v is int i ? i : 0; }
-        public float GetFloat(string name) { object v; return parameters.TryGetValue(name, out v) && v is float f ? f : 0f; }
-        public void Play(string stateName) { state = stateName; Fire(stateName); }
+        public void Play(string stateName) { Fire(stateName); }
 
         /// <summary>Host side: every parameter given so far, with its value, so the host can print it.</summary>
         public IEnumerable<KeyValuePair<string, object>> Parameters() { return parameters; }

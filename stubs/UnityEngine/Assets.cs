@@ -16,14 +16,13 @@ namespace UnityEngine
     {
         public bool enabled = true;
         [NonSerialized] Material instance;
-        public Material sharedMaterial;
 
         /// <summary>As in Unity, reading material gives this renderer its own copy.</summary>
         public Material material
         {
             get
             {
-                if (instance == null) instance = new Material { name = (sharedMaterial != null ? sharedMaterial.name : "Default") + " (Instance)", color = sharedMaterial != null ? sharedMaterial.color : Color.white };
+                if (instance == null) instance = new Material { name = "Default (Instance)" };
                 return instance;
             }
             set { instance = value; }
@@ -37,7 +36,6 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
-        public Vector3 center;
         public Vector3 size = Vector3.one;
     }
 
@@ -49,9 +47,8 @@ namespace UnityEngine
 
     public class ParticleSystem : Component
     {
-        [NonSerialized] public bool isPlaying;
-        public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
+        public void Play() { }
+        public void Stop() { }
     }
 
     public sealed class CanvasGroup : Component

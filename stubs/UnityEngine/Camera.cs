@@ -62,7 +62,7 @@ namespace UnityEngine
                 foreach (BoxCollider box in go.GetComponents<BoxCollider>())
                 {
                     if (!box.enabled) continue;
-                    Vector3 o = go.transform.InverseTransformPoint(origin) - box.center;
+                    Vector3 o = go.transform.InverseTransformPoint(origin);
                     Vector3 d = go.transform.InverseTransformPoint(origin + direction) - go.transform.InverseTransformPoint(origin);
                     // As in Unity, a ray that starts inside a collider does not hit it.
                     if (Math.Abs(o.x) <= box.size.x / 2f && Math.Abs(o.y) <= box.size.y / 2f && Math.Abs(o.z) <= box.size.z / 2f) continue;

@@ -7,7 +7,6 @@ public class iTween : MonoBehaviour
     public enum EaseType { linear }
 
     bool rotate;
-    Hashtable args;
     Vector3 from, to;
     float duration, elapsed;
 
@@ -27,7 +26,6 @@ public class iTween : MonoBehaviour
             if (running.rotate == rotate) Destroy(running);
         iTween tween = target.AddComponent<iTween>();
         tween.rotate = rotate;
-        tween.args = args;
         tween.duration = args.ContainsKey("time") ? System.Convert.ToSingle(args["time"]) : 1f;
         tween.from = rotate ? target.transform.eulerAngles : target.transform.localScale;
         tween.to = tween.from;

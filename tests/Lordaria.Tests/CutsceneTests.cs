@@ -7,7 +7,7 @@ public class CutsceneTests : Game
     {
         Load("CG_Cena");
         Find<SkipCutscene>().SkipCutsceneName("intro");
-        Assert.Contains("GameAnalytics design cutsceneMeter:intro:startCutscene:skipCutscene 1", output.ToString());
+        Assert.Contains("GameAnalytics design cutsceneMeter:intro:startCutscene:skipCutscene: 1", output.ToString());
     }
 
     [Fact]

@@ -45,14 +45,6 @@ public abstract class Game : IDisposable
 
     protected static void Load(string scene) { Scenes.Start(scene); }
 
-    /// <summary>Builds a scene of the given objects as a builder does, then wakes it.</summary>
-    protected static void Build(System.Action build)
-    {
-        Scenes.builders["Test"] = build;
-        Scenes.Start("Test");
-        Scenes.builders.Remove("Test");
-    }
-
     protected static void Wait(float seconds) { Commands.Wait(seconds); }
 
     /// <summary>Typed commands, one a line, as a user types them into the host.</summary>

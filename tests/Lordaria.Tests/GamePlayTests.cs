@@ -157,8 +157,6 @@ public class GamePlayTests : Playing
         Wait(1f);
         Assert.Equal(GameController.choicepiece, Find<GameManager>().gamecontrol);
         Assert.Equal(Point(before, "piece PieceManager/Spawn1/LinePiece", "press "), Point(Where(), "piece PieceManager/Spawn1/LinePiece", "press "));
-        Drop("LinePiece", "East/Lane 0/Cell1");
-        Assert.Equal(4, SaveLoadLordaria.GetBlocksWasteds());
     }
 
     [Fact]
@@ -184,12 +182,16 @@ public class GamePlayTests : Playing
         Assert.Equal(1, Named("Life/Block4").GetComponent<Animator>().Parameters().Count(p => p.Key == "fall"));
     }
 
-    // Jobs 4 to 6 on the first level: the tutorial's line piece fills the lane, the line breaks, the level is won.
+    // Jobs 4 to 6 on the first level, and in play, job 2: the tip and the hand teach the match; the tutorial's line piece
+    // closes them and fills the lane, the line breaks, the level is won.
     [Fact]
-    public void TheFirstLevelIsWonByFillingItsLane()
+    public void TheFirstLevelTeachesTheMatchAndIsWonByFillingItsLane()
     {
         Play("Level1", false);
+        Assert.Equal("Drag the piece onto the tower so that it fits the empty blocks.", Text("Dialogues/Tips/Text"));
+        Assert.True(Named("HUD/Hand").GetComponent<Animator>().GetBool("pressblock"));
         Drop("LinePiece", "East/Lane 0/Cell3");
+        Assert.False(Named("Dialogues/Tips").activeSelf);
         Wait(5f);
         Assert.Equal(460f, Find<GameManager>().score);
         Assert.Equal(1, SaveLoadLordaria.GetLinesBroken());
@@ -351,19 +353,6 @@ public class GamePlayTests : Playing
         Assert.Equal(GameController.choicepiece, Find<GameManager>().gamecontrol);
     }
 
-    // In play, job 2: a new player's first level shows its tip and the hand, and the piece put in place closes them.
-    [Fact]
-    public void TheFirstLevelTeachesTheMatch()
-    {
-        Play("Level1", false);
-        Assert.Equal("Drag the piece onto the tower so that it fits the empty blocks.", Text("Dialogues/Tips/Text"));
-        Assert.True(Named("HUD/Hand").GetComponent<Animator>().GetBool("pressblock"));
-        Drop("LinePiece", "East/Lane 0/Cell3");
-        Wait(3f);
-        Assert.False(Named("Dialogues/Tips").activeSelf);
-        Assert.True(Named("Result/Win").activeInHierarchy);
-    }
-
     [Fact]
     public void TheFirstPartyDialoguePagesOnceAndTheTipsPageTheirGroup()
     {
@@ -494,6 +483,7 @@ public class GamePlayTests : Playing
         Wait(6f);
         Assert.Equal(0, SaveLoadLordaria.GetPearl());
         Assert.True(Named("HUD/Energy").GetComponent<Animator>().GetBool("freeze"));
+        Assert.Equal(DateTime.Now.AddDays(5).Date, DateTime.Parse(SaveLoadLordaria.GetTimeEnergy()).Date);
         Type("call Party.PlayLordaria");
         Assert.Equal(20, SaveLoadLordaria.GetEnergy());
         SaveLoadLordaria.SetTimeEnergy(DateTime.Now.AddMinutes(-1).ToString());

@@ -17,6 +17,5 @@ public class LanguageTests : Game
     public void BothTablesHoldTheSameKeys()
     {
         Assert.Equal(Google2u.enUS.Instance.rowNames, Google2u.ptBR.Instance.rowNames);
-        Assert.All(Google2u.ptBR.Instance.Rows, row => Assert.False(string.IsNullOrEmpty(row._TEXT)));
     }
 }

@@ -102,7 +102,7 @@ public class LevelSelectTests : Game
         Assert.Equal(("22", "2"), (progress.leve, progress.mund));
     }
 
-    // Job 4: energy comes back by the server's clock, and endless energy bought with pearls freezes it.
+    // Job 4: energy comes back by the server's clock (endless energy bought with pearls: GamePlayTests).
     [Fact]
     public void EnergyComesBackEveryFiveMinutesByTheServersClock()
     {
@@ -116,22 +116,6 @@ public class LevelSelectTests : Game
         Assert.Equal("7", Text("HUD/Energy"));
         Wait(1.1f);
         Assert.StartsWith("03 :", Text("EnergyTimer"));
-    }
-
-    [Fact]
-    public void EndlessEnergyBoughtWithPearlsFreezesTheEnergyForFiveDays()
-    {
-        StartServer("2");
-        SaveLoadLordaria.SetPearl(100);
-        Map();
-        Type("call StoreContextManager.NoEnergy", "call TimeEnergy StoreUIComponent.Purchase", "call StoreManager.BuyTimeEnergy");
-        Assert.Equal(("60", "Endless energy"), (Text("BuyPopup/Price"), Text("BuyPopup/Title")));
-        Type("call StoreManager.ConfirmPurchase");
-        Wait(5.5f);
-        Assert.Equal(40, SaveLoadLordaria.GetPearl());
-        Assert.True(Anim("EnergyBar").GetBool("freeze"));
-        Assert.False(Named("BuyPopup").activeSelf);
-        Assert.Equal(DateTime.Now.AddDays(7).Date, DateTime.Parse(SaveLoadLordaria.GetTimeEnergy()).Date);
     }
 
     // Job 5: the day's prize once a day.

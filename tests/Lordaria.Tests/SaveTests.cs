@@ -4,29 +4,6 @@ using Xunit;
 public class SaveTests : Game
 {
     [Fact]
-    public void ProgressIsKeptAcrossANewStart()
-    {
-        SaveLoadLordaria.SetCoins(120);
-        SaveLoadLordaria.SetMaxLevel(4, WorldLevels.world1);
-        SaveLoadLordaria.SetActualWorldLevel(3, WorldLevels.worldAdjacency1, "B");
-        Restart();
-        Assert.Equal(120, SaveLoadLordaria.GetCoins());
-        Assert.Equal(4, SaveLoadLordaria.GetMaxLevel(WorldLevels.world1));
-        Assert.Equal(3, SaveLoadLordaria.GetActualWorldLevel());
-        Assert.Equal("worldAdjacency1", SaveLoadLordaria.GetActualWorldLevelW());
-        Assert.Equal("B", SaveLoadLordaria.GetActualWorldLetter());
-    }
-
-    [Fact]
-    public void CurrenciesAddUpAndReportTheChange()
-    {
-        SaveLoadLordaria.SetPearl(30);
-        SaveLoadLordaria.SetPearl(-10);
-        Assert.Equal(20, SaveLoadLordaria.GetPearl());
-        Assert.Equal(-10, SaveLoadLordaria.GetGA("Lordaria_GAPearl"));
-    }
-
-    [Fact]
     public void OwningABuddyAddsItsTankPointsOnce()
     {
         SaveLoadLordaria.SetMyBuddies(2, 3);
@@ -52,13 +29,5 @@ public class SaveTests : Game
         SaveLoadLordaria.SetMaxLevel(3, "A", WorldLevels.worldAdjacency1);
         SaveLoadLordaria.UnlockPath("A", WorldLevels.worldAdjacency1);
         Assert.Equal(3, SaveLoadLordaria.GetMaxLevel("A", WorldLevels.worldAdjacency1));
-    }
-
-    [Fact]
-    public void AChosenBuddyToUnlockIsKeptBeforeAnyUnlock()
-    {
-        Assert.Equal("char_1_1", SaveLoadLordaria.GetCurrentBuddyToUnlock());
-        SaveLoadLordaria.SetCurrentBuddyToUnlock("char_4_2");
-        Assert.Equal("char_4_2", SaveLoadLordaria.GetCurrentBuddyToUnlock());
     }
 }

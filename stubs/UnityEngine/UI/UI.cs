@@ -35,9 +35,6 @@ namespace UnityEngine.UI
 
     public class Button : Selectable
     {
-        public ButtonClickedEvent onClick = new ButtonClickedEvent();
-
-        [Serializable] public class ButtonClickedEvent : UnityEvent { }
     }
 
     public class Toggle : Selectable
@@ -67,14 +64,6 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.Events
 {
-    [Serializable]
-    public class UnityEvent
-    {
-        System.Collections.Generic.List<Action> listeners = new System.Collections.Generic.List<Action>();
-        public void AddListener(Action call) { listeners.Add(call); }
-        public void Invoke() { foreach (Action a in listeners.ToArray()) a(); }
-    }
-
     [Serializable]
     public class UnityEvent<T>
     {
