@@ -17,12 +17,12 @@ namespace UnityEngine
         public bool enabled = true;
         [NonSerialized] Material instance;
 
-        /// <summary>As in Unity, reading material gives this renderer its own copy.</summary>
+        /// <summary>As in Unity, reading material gives this renderer its own.</summary>
         public Material material
         {
             get
             {
-                if (instance == null) instance = new Material { name = "Default (Instance)" };
+                if (instance == null) instance = new Material();
                 return instance;
             }
             set { instance = value; }
