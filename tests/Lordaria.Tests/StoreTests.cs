@@ -15,10 +15,11 @@ public class StoreTests : Game
         Assert.True(Find<StoreManager>().confirmpopup.activeSelf);
     }
 
-    /// <summary>The map's store, opened on one of its sections.</summary>
+    /// <summary>The map's store, reached from the first scene (whose Store object fills the products), opened on one of its sections.</summary>
     static void MapStore(string context)
     {
-        Load("LevelSelect");
+        Load("CG_Cena");
+        Type("call SkipCutscene.SkipCutsceneName intro", "call LevelLoader.LoadScene");
         Wait(1.5f);
         Type("call StoreContextManager." + context);
     }
