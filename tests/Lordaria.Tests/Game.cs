@@ -45,6 +45,13 @@ public abstract class Game : IDisposable
 
     protected static void Load(string scene) { Scenes.Start(scene); }
 
+    /// <summary>The program's start: the first scene, whose Store object fills the products, its intro skipped by its button to the map.</summary>
+    protected static void FromTheIntro()
+    {
+        Load("CG_Cena");
+        Type("call SkipCutscene.SkipCutsceneName intro", "call LevelLoader.LoadScene");
+    }
+
     protected static void Wait(float seconds) { Commands.Wait(seconds); }
 
     /// <summary>Typed commands, one a line, as a user types them into the host.</summary>

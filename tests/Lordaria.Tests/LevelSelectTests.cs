@@ -16,12 +16,6 @@ public class LevelSelectTests : Game
         Wait(1.5f);
     }
 
-    static void FromTheIntro()
-    {
-        Load("CG_Cena");
-        Type("call SkipCutscene.SkipCutsceneName intro", "call LevelLoader.LoadScene");
-    }
-
     // Job 1: both ways into the map; its music, HUD and level numbers.
     [Fact]
     public void TheIntroOpensTheMapWithItsMusicHudAndLevelNumbers()

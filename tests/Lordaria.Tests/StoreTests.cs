@@ -15,11 +15,10 @@ public class StoreTests : Game
         Assert.True(Find<StoreManager>().confirmpopup.activeSelf);
     }
 
-    /// <summary>The map's store, reached from the first scene (whose Store object fills the products), opened on one of its sections.</summary>
+    /// <summary>The map's store, reached from the program's start, opened on one of its sections.</summary>
     static void MapStore(string context)
     {
-        Load("CG_Cena");
-        Type("call SkipCutscene.SkipCutsceneName intro", "call LevelLoader.LoadScene");
+        FromTheIntro();
         Wait(1.5f);
         Type("call StoreContextManager." + context);
     }
