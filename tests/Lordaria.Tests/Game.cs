@@ -22,7 +22,7 @@ public abstract class Game : IDisposable
     {
         Environment.SetEnvironmentVariable("LORDARIA_PREFS", prefs);
         Console.SetOut(output);
-        Engine.Reset();
+        Restart();
     }
 
     /// <summary>Starts the web service stand-in with its clock set ahead of this machine's by the given span, and points http_proxy at it.</summary>
@@ -40,8 +40,8 @@ public abstract class Game : IDisposable
         Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
     }
 
-    /// <summary>A new start of the player: every object dropped, PlayerPrefs read again from the file.</summary>
-    protected static void Restart() { Engine.Reset(); }
+    /// <summary>A new start of the player: every object dropped, the store's products with them, PlayerPrefs read again from the file.</summary>
+    protected static void Restart() { Engine.Reset(); Store.m_StoreController = null; }
 
     protected static void Load(string scene) { Scenes.Start(scene); }
 
