@@ -30,7 +30,7 @@ public class DatabaseAcess : MonoBehaviour {
 	public string sha1atualizarfasejogador = "LEVEL_SALT_PLACEHOLDER";//atualizarfasejogador
 
 
-	private static string urlbasica = "http://lordaria.game.example/ws/";
+	private static string urlbasica = "https://lordaria.game.example/ws/";
 
 	public static DatabaseAcess instance {
 		get {

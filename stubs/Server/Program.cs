@@ -1,13 +1,18 @@
-// Stand-in for the game's web service: answers the calls of DatabaseAcess under /ws/ on 127.0.0.1, from what earlier calls
-// stored (players, scores, levels, friends), kept while it runs. It takes the proxy form of a request too, so the game's own
-// address can stay as it is with http_proxy pointing here. Port: the first argument, else LORDARIA_SERVER_PORT, else 8642.
+// Stand-in for the game's web service: answers the calls of DatabaseAcess under /ws/ over HTTPS on 127.0.0.1, from what
+// earlier calls stored (players, scores, levels, friends), kept while it runs. It holds a self-signed certificate for the
+// game's host, made at each start, and writes its public part to LORDARIA_SERVER_CERT (default lordaria-server.pem in the
+// temporary folder), where the game's requests look for it. Port: the first argument, else LORDARIA_SERVER_PORT, else 8642.
 // Its clock is this machine's, set ahead by LORDARIA_SERVER_AHEAD (a time span: "1" a day, "00:16" sixteen minutes).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
@@ -30,12 +35,27 @@ public static class Program
         string port = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("LORDARIA_SERVER_PORT") ?? "8642";
         WebApplicationBuilder builder = WebApplication.CreateBuilder();
         builder.Logging.ClearProviders();
+        X509Certificate2 certificate = Certificate("lordaria.game.example");
+        builder.WebHost.ConfigureKestrel(kestrel => kestrel.ConfigureHttpsDefaults(https => https.ServerCertificate = certificate));
         WebApplication app = builder.Build();
-        app.Urls.Add("http://127.0.0.1:" + port);
+        app.Urls.Add("https://127.0.0.1:" + port);
         app.MapPost("/ws/{call}", (Func<HttpContext, string, Task<IResult>>)Answer);
         app.Start();
         Console.WriteLine("web service stand-in on 127.0.0.1:" + port);
         app.WaitForShutdown();
+    }
+
+    /// <summary>A new self-signed certificate for the host, its public part written where the game's requests look for it.</summary>
+    static X509Certificate2 Certificate(string host)
+    {
+        using RSA key = RSA.Create(2048);
+        var request = new CertificateRequest("CN=" + host, key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+        var names = new SubjectAlternativeNameBuilder();
+        names.AddDnsName(host);
+        request.CertificateExtensions.Add(names.Build());
+        X509Certificate2 certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(1));
+        File.WriteAllText(Environment.GetEnvironmentVariable("LORDARIA_SERVER_CERT") ?? Path.Combine(Path.GetTempPath(), "lordaria-server.pem"), certificate.ExportCertificatePem());
+        return X509CertificateLoader.LoadPkcs12(certificate.Export(X509ContentType.Pfx), null);
     }
 
     static async Task<IResult> Answer(HttpContext context, string call)

@@ -1,10 +1,14 @@
-// Stand-in for UnityEngine.WWW and WWWForm: real HTTP requests through the .NET client, through the proxy that the
-// standard http_proxy variable names, if any (read at each request).
+// Stand-in for UnityEngine.WWW and WWWForm: real HTTP requests through the .NET client. The settings, read at each request,
+// point them at this machine as a hosts file would: LORDARIA_SERVER_ADDRESS (127.0.0.1:PORT) is where every host is reached,
+// and the certificate in LORDARIA_SERVER_CERT (default lordaria-server.pem in the temporary folder) is trusted as well.
 // A request is done from the frame after it was made, once its answer is in, so the game's polling loop sees one frame pass.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
 
@@ -39,12 +43,24 @@ namespace UnityEngine
 
         static Task<HttpResponseMessage> Send(HttpRequestMessage message)
         {
-            string proxy = Environment.GetEnvironmentVariable("http_proxy") ?? Environment.GetEnvironmentVariable("HTTP_PROXY") ?? "";
+            string address = Environment.GetEnvironmentVariable("LORDARIA_SERVER_ADDRESS") ?? "";
+            string certificate = Environment.GetEnvironmentVariable("LORDARIA_SERVER_CERT") ?? Path.Combine(Path.GetTempPath(), "lordaria-server.pem");
             HttpClient client;
-            if (!clients.TryGetValue(proxy, out client))
+            if (!clients.TryGetValue(address + " " + certificate, out client))
             {
-                var handler = new HttpClientHandler { UseProxy = proxy != "", Proxy = proxy != "" ? new WebProxy(proxy) : null };
-                clients[proxy] = client = new HttpClient(handler) { Timeout = TimeSpan.FromSeconds(10) };
+                var handler = new SocketsHttpHandler { UseProxy = false };
+                if (address != "")
+                {
+                    handler.ConnectCallback = async (context, token) =>
+                    {
+                        var socket = new Socket(SocketType.Stream, ProtocolType.Tcp);
+                        await socket.ConnectAsync(IPEndPoint.Parse(address), token);
+                        return new NetworkStream(socket, true);
+                    };
+                    if (File.Exists(certificate))
+                        handler.SslOptions.CertificateChainPolicy = new X509ChainPolicy { TrustMode = X509ChainTrustMode.CustomRootTrust, CustomTrustStore = { X509Certificate2.CreateFromPem(File.ReadAllText(certificate)) } };
+                }
+                clients[address + " " + certificate] = client = new HttpClient(handler) { Timeout = TimeSpan.FromSeconds(10) };
             }
             // An address that is not one fails as a request does, with its error.
             try { return client.SendAsync(message); }

@@ -14,6 +14,7 @@ using Xunit;
 public abstract class Game : IDisposable
 {
     readonly string prefs = Path.Combine(Path.GetTempPath(), "lordaria-test-" + Guid.NewGuid() + ".json");
+    readonly string certificate = Path.Combine(Path.GetTempPath(), "lordaria-test-" + Guid.NewGuid() + ".pem");
     readonly TextWriter console = Console.Out;
     protected readonly StringWriter output = new StringWriter();
     Process server;
@@ -25,7 +26,7 @@ public abstract class Game : IDisposable
         Restart();
     }
 
-    /// <summary>Starts the web service stand-in with its clock set ahead of this machine's by the given span, and points http_proxy at it.</summary>
+    /// <summary>Starts the web service stand-in with its clock set ahead of this machine's by the given span, and points the game's requests at it.</summary>
     protected void StartServer(string ahead = "0")
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);
@@ -35,9 +36,11 @@ public abstract class Game : IDisposable
         string dll = Path.Combine(AppContext.BaseDirectory.Replace(Path.Combine("tests", "Lordaria.Tests"), Path.Combine("stubs", "Server")), "Server.dll");
         var start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port) { RedirectStandardOutput = true };
         start.Environment["LORDARIA_SERVER_AHEAD"] = ahead;
+        start.Environment["LORDARIA_SERVER_CERT"] = certificate;
         server = Process.Start(start);
         server.StandardOutput.ReadLine();
-        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+        Environment.SetEnvironmentVariable("LORDARIA_SERVER_ADDRESS", "127.0.0.1:" + port);
+        Environment.SetEnvironmentVariable("LORDARIA_SERVER_CERT", certificate);
     }
 
     /// <summary>A new start of the player: every object dropped, the store's products with them, PlayerPrefs read again from the file.</summary>
@@ -69,8 +72,10 @@ public abstract class Game : IDisposable
     {
         if (server != null)
         {
-            Environment.SetEnvironmentVariable("http_proxy", null);
+            Environment.SetEnvironmentVariable("LORDARIA_SERVER_ADDRESS", null);
+            Environment.SetEnvironmentVariable("LORDARIA_SERVER_CERT", null);
             server.Kill();
+            File.Delete(certificate);
         }
         Engine.Reset();
         Console.SetOut(console);

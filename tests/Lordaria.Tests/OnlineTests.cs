@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -9,14 +8,16 @@ using Xunit;
 /// <summary>The game with the web service stand-in that the test starts, other players in it, and the Facebook stand-in's user.</summary>
 public class OnlineTests : Playing
 {
-    static readonly HttpClient http = new HttpClient(new HttpClientHandler { UseProxy = false });
     readonly string facebook = Path.Combine(Path.GetTempPath(), "lordaria-facebook-" + Guid.NewGuid() + ".json");
 
     /// <summary>Another player's call to the web service stand-in, as that player's game makes it.</summary>
     static string Post(string call, params (string name, string value)[] fields)
     {
-        var form = new FormUrlEncodedContent(fields.Select(f => new System.Collections.Generic.KeyValuePair<string, string>(f.name, f.value)));
-        return http.PostAsync(Environment.GetEnvironmentVariable("http_proxy") + "/ws/" + call, form).Result.Content.ReadAsStringAsync().Result;
+        var form = new WWWForm();
+        foreach (var field in fields) form.AddField(field.name, field.value);
+        var www = new WWW("https://lordaria.game.example/ws/" + call, form.data);
+        while (!www.isDone) Wait(0.05f);
+        return www.text;
     }
 
     /// <summary>Another player, with that Facebook id or none, at that level of world 1, with that score on level 7 if any.</summary>

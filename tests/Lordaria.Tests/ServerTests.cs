@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The game's server calls, against the web service stand-in started here, with http_proxy pointing at it.</summary>
+/// <summary>The game's server calls, against the web service stand-in started here, with the game's requests pointed at it.</summary>
 public class ServerTests : Game
 {
     public ServerTests() { StartServer(); }
@@ -22,7 +22,7 @@ public class ServerTests : Game
     [Fact]
     public void NoAnswerGivesNullAndLeavesTheGameOffline()
     {
-        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:1");
+        Environment.SetEnvironmentVariable("LORDARIA_SERVER_ADDRESS", "127.0.0.1:1");
         Assert.Null(Run<Player>(cb => Db.Cadastrarjogador("", "", "", "", "", 1, 1, "", cb)));
         Assert.Null(SaveLoadLordaria.GetPlayerID());
         Assert.Null(Run<Clock>(cb => Db.Relogio(cb)));
