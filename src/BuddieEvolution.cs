@@ -62,19 +62,7 @@ public class BuddieEvolution : MonoBehaviour
         }
         else
         {
-            int seg = Math.Abs(DateTime.Now.Second + SupremeTimer.instance._sec);
-            if (seg >= 60)
-            {
-                seg -= 60;
-            }
-
-            DateTime _now = new DateTime(Math.Abs(DateTime.Now.Year + SupremeTimer.instance._yr),
-                                        Math.Abs(DateTime.Now.Month + SupremeTimer.instance._mnth),
-                                        Math.Abs(DateTime.Now.Day + SupremeTimer.instance._day),
-                                        Math.Abs(DateTime.Now.Hour + SupremeTimer.instance._hour),
-                                        Math.Abs(DateTime.Now.Minute + SupremeTimer.instance._min),
-                                        seg
-                                        );
+            DateTime _now = SupremeTimer.instance.ServerTime();
 
             StopAllCoroutines();
             StartCoroutine(Timer(_now, buddies.buddieID, (value) =>

@@ -121,15 +121,7 @@ public class Energy : MonoBehaviour
         {
             DateTime old = DateTime.Parse(SaveLoadLordaria.GetTimeEnergy());
 
-            int sec = System.Math.Abs(DateTime.Now.Second + SupremeTimer.instance._sec);
-            if (sec >= 60)
-            {
-                sec -= 60;
-            }
-               
-            DateTime newTime = new DateTime(System.Math.Abs(DateTime.Now.Year + SupremeTimer.instance._yr), System.Math.Abs(DateTime.Now.Month + SupremeTimer.instance._mnth),
-                    System.Math.Abs(DateTime.Now.Day + SupremeTimer.instance._day), System.Math.Abs(DateTime.Now.Hour + SupremeTimer.instance._hour),
-                    System.Math.Abs(DateTime.Now.Minute + SupremeTimer.instance._min), sec);                             
+            DateTime newTime = SupremeTimer.instance.ServerTime();
 
             if (newTime >= old)
             {
@@ -255,15 +247,7 @@ public class Energy : MonoBehaviour
         {
             _hasconnection = true;
 
-            int sec = System.Math.Abs(DateTime.Now.Second + SupremeTimer.instance._sec);
-            if (sec >= 60)
-            {
-                sec -= 60;
-            }
-
-            _date = new DateTime(System.Math.Abs(DateTime.Now.Year + SupremeTimer.instance._yr), System.Math.Abs(DateTime.Now.Month + SupremeTimer.instance._mnth),
-                System.Math.Abs(DateTime.Now.Day + SupremeTimer.instance._day), System.Math.Abs(DateTime.Now.Hour + SupremeTimer.instance._hour),
-                System.Math.Abs(DateTime.Now.Minute + SupremeTimer.instance._min), sec);
+            _date = SupremeTimer.instance.ServerTime();
 
             if (SaveLoadLordaria.GetNextEnergyBonus() == null)
             {

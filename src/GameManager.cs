@@ -399,17 +399,7 @@ public class GameManager : MonoBehaviour
 
 	}
 	DateTime Timer() {
-		int seconds = Math.Abs(DateTime.Now.Second+SupremeTimer.instance._sec);
-		if(seconds>=60)
-		seconds -= 60;
-		DateTime _date = new DateTime(
-			Math.Abs((DateTime.Now.Year+SupremeTimer.instance._yr))
-			, Math.Abs((DateTime.Now.Month+SupremeTimer.instance._mnth))
-			, Math.Abs((DateTime.Now.Day+SupremeTimer.instance._day))
-			, Math.Abs ((DateTime.Now.Hour+SupremeTimer.instance._hour))
-			, Math.Abs ((DateTime.Now.Minute+SupremeTimer.instance._min))
-			,  seconds
-			);
+		DateTime _date = SupremeTimer.instance.ServerTime();
 		return _date;
 	}
 	void Update ()

@@ -28,13 +28,7 @@ public class LevelSelectRewaeded: MonoBehaviour {
         if (SaveLoadLordaria.GetAdvTimerLevelSelect() != null)
         {
 
-            var  _sec = Math.Abs(DateTime.Now.Second + SupremeTimer.instance._sec);
-            if (_sec >= 60)
-            {
-                _sec -= 60;
-            }
-
-            date = new DateTime(Math.Abs(DateTime.Now.Year + SupremeTimer.instance._yr), Math.Abs(DateTime.Now.Month + SupremeTimer.instance._mnth), Math.Abs(DateTime.Now.Day + SupremeTimer.instance._day), Math.Abs(DateTime.Now.Hour + SupremeTimer.instance._hour), Math.Abs(DateTime.Now.Minute + SupremeTimer.instance._min), _sec);
+            date = SupremeTimer.instance.ServerTime();
 
 
             dateString = date.ToLongTimeString();
@@ -80,13 +74,7 @@ public class LevelSelectRewaeded: MonoBehaviour {
         advlevelselectanim.SetBool("free", false);
         advlevelselectanim.SetTrigger("go");
 
-        var _sec = Math.Abs(DateTime.Now.Second + SupremeTimer.instance._sec);
-        if (_sec >= 60)
-        {
-            _sec -= 60;
-        }
-
-        date = new DateTime(Math.Abs(DateTime.Now.Year + SupremeTimer.instance._yr), Math.Abs(DateTime.Now.Month + SupremeTimer.instance._mnth), Math.Abs(DateTime.Now.Day + SupremeTimer.instance._day), Math.Abs(DateTime.Now.Hour + SupremeTimer.instance._hour), Math.Abs(DateTime.Now.Minute + SupremeTimer.instance._min), _sec);
+        date = SupremeTimer.instance.ServerTime();
         
 
         SaveLoadLordaria.SetAdvTimerLevelSelect(date.AddMinutes(15).ToString());

@@ -125,18 +125,7 @@ public class LevelComponent : MonoBehaviour {
     }
 
     System.DateTime Timer() {
-        int seconds = Mathf.Abs(System.DateTime.Now.Second + SupremeTimer.instance._sec);
-        if (seconds >= 60)
-        {
-            seconds -= 60;
-        }
-        date = new System.DateTime(
-            Mathf.Abs (System.DateTime.Now.Year + SupremeTimer.instance._yr), 
-            Mathf.Abs (System.DateTime.Now.Month + SupremeTimer.instance._mnth), 
-            Mathf.Abs (System.DateTime.Now.Day + SupremeTimer.instance._day), 
-            Mathf.Abs (System.DateTime.Now.Hour + SupremeTimer.instance._hour),
-            Mathf.Abs (System.DateTime.Now.Minute + SupremeTimer.instance._min), 
-            seconds);
+        date = SupremeTimer.instance.ServerTime();
         
         return date;
     }

@@ -65,14 +65,7 @@ public class StorePromotion : MonoBehaviour
 		{
 			promobtn.interactable = true;
 
-       		int _seconds = Math.Abs(DateTime.Now.Second + SupremeTimer.instance._sec);
-
-		if(_seconds >= 60)
-		{
-			_seconds -= 60;
-		}
-
-		date = new DateTime((Math.Abs(DateTime.Now.Year + SupremeTimer.instance._yr)),(Math.Abs(DateTime.Now.Month + SupremeTimer.instance._mnth)),(Math.Abs(DateTime.Now.Day + SupremeTimer.instance._day)),(Math.Abs(DateTime.Now.Hour + SupremeTimer.instance._hour)),(Math.Abs(DateTime.Now.Minute + SupremeTimer.instance._min)), _seconds);
+		date = SupremeTimer.instance.ServerTime();
 
 			Timer();
 		}else{

@@ -1,7 +1,7 @@
 /*
  * Keeps the game's clock in step with the server's. StartStuffs asks the server for its time;
- * each of _yr, _mnth, _day, _hour, _min and _sec is then the server's field less the device's, so
- * callers add them to DateTime.Now. _now is the server's time at that answer. Without internet or
+ * each of _yr, _mnth, _day, _hour, _min and _sec is then the server's field less the device's, and
+ * ServerTime adds them to DateTime.Now. _now is the server's time at that answer. Without internet or
  * without an answer the game is offline. Each answer raises OnDailyStart.
  */
 using System;
@@ -32,6 +32,13 @@ public class SupremeTimer : MonoBehaviour {
 	public bool isOffline;
 
 	public event Action OnDailyStart;
+
+	/// <summary>The server's time now: each offset added to the device clock's field, each field carried into the next.</summary>
+	public DateTime ServerTime () {
+		DateTime now = DateTime.Now;
+		return new DateTime (now.Year + _yr, 1, 1).AddMonths (now.Month + _mnth - 1).AddDays (now.Day + _day - 1)
+			.AddHours (now.Hour + _hour).AddMinutes (now.Minute + _min).AddSeconds (now.Second + _sec);
+	}
 
 	public void StartStuffs () {
 		if (Application.internetReachability == NetworkReachability.NotReachable) {

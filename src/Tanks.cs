@@ -56,17 +56,7 @@ public class Tanks : MonoBehaviour {
     public void GetTimer (bool _istutorial)
     {
         istutorial = _istutorial;
-        int _s = Math.Abs ( (DateTime.Now.Second) + (SupremeTimer.instance._sec) );
-        if(_s >= 60)
-        {
-            _s -= 59;
-        }
-        _now = new DateTime (Math.Abs((DateTime.Now.Year) + (SupremeTimer.instance._yr)), 
-            Math.Abs((DateTime.Now.Month) + (SupremeTimer.instance._mnth)), 
-            Math.Abs((DateTime.Now.Day) + (SupremeTimer.instance._day)), 
-            Math.Abs((DateTime.Now.Hour) + (SupremeTimer.instance._hour)), 
-            Math.Abs((DateTime.Now.Minute) + (SupremeTimer.instance._min)), 
-            _s);// Instead of DateTime.Now
+        _now = SupremeTimer.instance.ServerTime();// Instead of DateTime.Now
         if (energy == true)
         {
             tankBaseTime = int.Parse(Diorama.Instance.GetRow(Diorama.rowIds.energycontainer)._basetime);

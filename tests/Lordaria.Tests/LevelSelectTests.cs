@@ -170,6 +170,21 @@ public class LevelSelectTests : Game
         Assert.True(Anim("FreeAd").GetBool("free"));
     }
 
+    // The rule: a timer reads the server's clock, its seconds carried into its minute (here the server is a few seconds
+    // ahead, and its seconds pass 59 between its answer and the ad).
+    [Fact]
+    public void TheFreeAdsTimerRunsFromTheServersTimeAcrossItsMinute()
+    {
+        if (DateTime.Now.Second > 50) System.Threading.Thread.Sleep((61 - DateTime.Now.Second) * 1000);
+        int ahead = 57 - DateTime.Now.Second;
+        StartServer("00:00:" + ahead.ToString("00"));
+        Map();
+        System.Threading.Thread.Sleep(4000);
+        Type("call ChartboostManager.ShowRewardedVideo LevelSelect");
+        DateTime end = DateTime.Now.AddSeconds(ahead).AddMinutes(15);
+        Assert.InRange(DateTime.Parse(SaveLoadLordaria.GetAdvTimerLevelSelect()), end.AddSeconds(-3), end.AddSeconds(1));
+    }
+
     [Fact]
     public void OfflineTheFreeAdHidesAndAfterLevelsAnInterstitialShows()
     {
