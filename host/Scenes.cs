@@ -525,7 +525,7 @@ public static class Scenes
         cell.buddyLvl02Image = Picture("Form2", cell.transform);
         cell.buddyLvl03Image = Picture("Form3", cell.transform);
         cell.buddySprite = Picture("Buddy", cell.transform);
-        cell.groupSeals = Enumerable.Range(1, 4).Select(i => Make("Seals" + i, cell.transform)).ToArray();
+        cell.groupSeals = Enumerable.Range(1, 5).Select(i => Hidden("Seals" + i, cell.transform)).ToArray();
         cell.padlocksGameObjects = Enumerable.Range(1, 8).Select(i => Hidden("Padlock" + i, cell.transform, typeof(Animator), typeof(Image))).ToArray();
         cell.padlocksAnim = cell.padlocksGameObjects.Select(p => p.GetComponent<Animator>()).ToArray();
         cell.padlocksIconSprites = cell.padlocksGameObjects.Select(p => p.GetComponent<Image>()).ToArray();

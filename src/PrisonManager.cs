@@ -176,6 +176,8 @@ public class PrisonManager : MonoBehaviour
         // Requirements come from the sorted-table row whose _BUDDYID matches, not from a row keyed
         // by the ID itself.
         string buddyCount = ConvertIDToCount(currentBuddyToUnlockID);
+        // No companion is left to target: "char_" once all are owned.
+        if (buddyCount == null) return;
 
         // Parsing to int and back normalises the cell text; a non-numeric cell throws
         // FormatException.
@@ -187,6 +189,7 @@ public class PrisonManager : MonoBehaviour
     public void UpdateInfo()
     {
         Google2u.LordariaAtributosRow row = Google2u.LordariaAtributos.Instance.GetRow(currentBuddyToUnlockID);
+        if (row == null) return;
         buddyNameLabel.text = row._Name;
         // Description text is keyed by the ID plus "_desc", e.g. "char_3_2_desc".
         buddyDescriptionLabel.text = langManager.GetRow(currentBuddyToUnlockID + "_desc")._TEXT;
@@ -646,7 +649,7 @@ public class PrisonManager : MonoBehaviour
         }
         else if (currentBuddyToUnlockID.Contains("char_5"))
         {
-            groupSeals[0].SetActive(true);
+            groupSeals[4].SetActive(true);
             unlockPopupRecomendedLabel.text = langManager.GetRow("txt_jellyfishSeal")._TEXT;
         }
 

@@ -95,6 +95,31 @@ public class DioramaTests : Game
     }
 
     [Fact]
+    public void ACompanionOfTheFifthGroupIsRevealedWithItsGroupsSeal()
+    {
+        Player();
+        SaveLoadLordaria.SetCurrentBuddyToUnlock("char_5_2");
+        Diorama();
+        Type("call PrisonWindow GameObject.SetActive true", "call Prison PrisonController.OpenPrison");
+        Assert.True(SaveLoadLordaria.GetMyBuddies("char_5_2"));
+        Wait(1.5f);
+        Assert.Equal((true, false), (Named("Seals5").activeSelf, Named("Seals1").activeSelf));
+    }
+
+    // With every companion owned none is left to target: the prison opens with the runes and wands held, and no prisoner.
+    [Fact]
+    public void WithEveryCompanionOwnedThePrisonOpensEmpty()
+    {
+        Player();
+        for (int i = 1; i <= 5; i++) for (int j = 1; j <= 5; j++) SaveLoadLordaria.SetMyBuddies(i, j);
+        Diorama();
+        Type("call PrisonWindow GameObject.SetActive true", "call Prison PrisonController.OpenPrison");
+        Assert.DoesNotContain("Exception", output.ToString());
+        Assert.Equal(("3", "6"), (Text("PrisonPanel/wandLabel"), Text("PrisonPanel/runeNLabel")));
+        Assert.DoesNotContain(Engine.SceneObjects(true), go => go.name == "Prisoner(Clone)");
+    }
+
+    [Fact]
     public void AnotherCompanionIsChosenAfterConfirmation()
     {
         Player();
