@@ -119,7 +119,7 @@ public class Combo : MonoBehaviour
             if(combotrengaspree >= 4)
             {
                 SaveLoadLordaria.SetUltraLordariaMatches(1);
-                if(PlayerStatsLordaria.instance.GetBuddie() != null)
+                if(PlayerStatsLordaria.instance.GetBuddie() != null && PlayerStatsLordaria.instance.GetBuddie().powerupID == 3)
                 {
                     if(PlayerStatsLordaria.instance.GetBuddie().powerupID == 3)
                     {

@@ -60,7 +60,7 @@ public class DailyRewardUI : MonoBehaviour {
 
                 if (SaveLoadLordaria.GetMyBuddies(3, 2))
                 {
-                    SavePrizes(prize, amount);
+                    SavePrizes(int.Parse(_id[1]), int.Parse(_amount[1]));
                     levelPrize.SetPrizes(int.Parse(_id[1]) - 1, _amount[1] + " X " + lang.GetRow(GetItemName(int.Parse(_id[1])))._TEXT);
                 }
                 else

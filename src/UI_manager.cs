@@ -130,7 +130,7 @@ public class UI_manager : MonoBehaviour
 	private int totalfallshields;
  
 	/// <summary>
-	/// defeat is set once life reaches zero after a fall. isSecondChance records that a second
+	/// defeat is set at each fall, while life is at zero. isSecondChance records that a second
 	/// chance has already been given.
 	/// </summary>
 	private bool defeat;
@@ -580,11 +580,8 @@ public class UI_manager : MonoBehaviour
 		yield return new WaitForSeconds(0.2f);
 		HPBarAnim.SetTrigger("back");
 
-		// Once set, defeat is never cleared in this class.
-		if(lifepoints <= 0)
-		{
-			defeat = true;
-		}
+		// Set at each fall while life is at zero, so life healed after a second chance counts again.
+		defeat = lifepoints <= 0;
 
 		// One-time prompt: tutorial step 4 not yet shown, game not over, still alive, at most 3
 		// points lost (with maxlife 10, life 7 qualifies and 6 does not), and world 1 past level

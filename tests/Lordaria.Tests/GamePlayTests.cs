@@ -264,6 +264,8 @@ public class GamePlayTests : Playing
         Type("call ChartboostManager.ShowRewardedVideo SecondChance");
         Assert.False(Named("Result").activeSelf);
         Assert.Equal(3, Life());
+        Drop("SingleQuadPiece", "East/Lane 1/Cell1");
+        Assert.Equal((2, false), (Life(), Named("Result").activeSelf));
         for (int i = 0; i < 5 && !Named("Result/Lose").activeInHierarchy; i++)
         {
             string where = Where();
@@ -433,16 +435,18 @@ public class GamePlayTests : Playing
         Assert.False(Named("CrabClock").activeSelf);
     }
 
-    [Fact]
-    public void TheOctopusGivesGoldOnATopCombo()
+    // The octopus gives gold on a top combo with its clip; with any other buddy the top combo plays the ultra combo.
+    [Theory]
+    [InlineData(11, "ultrapolvo", 3), InlineData(1, "ultratrenga", 0)]
+    public void ATopComboGivesTheOctopussGoldOrPlaysTheUltraCombo(int entry, string clip, int gold)
     {
-        PlayWith(11);
+        PlayWith(entry);
         Combo combo = Find<Combo>();
         for (int i = 0; i < 4; i++) combo.ComboLordaria();
         Find<GameManager>().Score(120, false);
         Wait(2f);
-        Assert.Equal(3, Find<GameManager>().extraGoldBuddy);
-        Assert.StartsWith("3", Text("Combo/octopusGoldLabel"));
+        Assert.Equal((gold, true), (Find<GameManager>().extraGoldBuddy, combo.comboanim.GetBool(clip)));
+        Assert.StartsWith(gold > 0 ? gold.ToString() : "", Text("Combo/octopusGoldLabel"));
     }
 
     [Fact]

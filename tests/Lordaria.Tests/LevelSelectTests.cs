@@ -145,6 +145,18 @@ public class LevelSelectTests : Game
         Assert.Equal(1, Anim("DailyPopup").GetInteger("day"));
     }
 
+    // The rule: the fifteenth day gives its buddy, or to an owner of that buddy the day's second prize.
+    [Fact]
+    public void TheFifteenthDayGivesAnOwnerOfItsBuddyTheSecondPrize()
+    {
+        StartServer();
+        PlayerPrefs.SetInt("Lordaria_dailyCount", 14);
+        SaveLoadLordaria.SetDailyYesterday(DateTime.Now.AddDays(-1));
+        SaveLoadLordaria.SetMyBuddies(3, 2);
+        Map();
+        Assert.Equal((15, 30), (SaveLoadLordaria.GetDailyCount(), SaveLoadLordaria.GetPearl()));
+    }
+
     // Job 6: the free ad, its timer, and the interstitial after levels.
     [Fact]
     public void TheFreeAdGivesPearlsThenWaitsFifteenMinutes()
