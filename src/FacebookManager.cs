@@ -106,6 +106,11 @@ public class FacebookManager : MonoBehaviour
 
     void OnProfileInfoLoaded(IGraphResult result)
     {
+        if (!String.IsNullOrEmpty(result.Error))
+        {
+            GameObject.FindObjectOfType<Facebookingame>().CloseWait();
+            return;
+        }
         IDictionary<string, object> responseProfile = result.ResultDictionary;
         facebookName = responseProfile["name"].ToString();
         facebookID = responseProfile["id"].ToString();
@@ -115,6 +120,11 @@ public class FacebookManager : MonoBehaviour
 
     void OnPictureLoaded(IGraphResult result)
     {
+        if (!String.IsNullOrEmpty(result.Error))
+        {
+            GameObject.FindObjectOfType<Facebookingame>().CloseWait();
+            return;
+        }
         IDictionary<string, object> responsePicture = result.ResultDictionary;
         Dictionary<string, object> dataPicture = (Dictionary<string, object>)responsePicture["data"];
         facebookPictureUrl = dataPicture["url"].ToString();
@@ -124,6 +134,11 @@ public class FacebookManager : MonoBehaviour
  
     void OnGetFriends(IGraphResult result)
     {
+        if (!String.IsNullOrEmpty(result.Error))
+        {
+            GameObject.FindObjectOfType<Facebookingame>().CloseWait();
+            return;
+        }
         IDictionary<string, object> responseFriendlist = result.ResultDictionary;
         List<object> friends = responseFriendlist["data"] as List<object>;
         if (friends != null)

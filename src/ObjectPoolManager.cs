@@ -210,7 +210,7 @@ public class ObjectPoolManager : MonoBehaviour
 
             if (finded)
             {
-                newObjects = new GameObject[currentPrefab.poolStep];
+                newObjects = new GameObject[Math.Max(currentPrefab.poolStep, 1)];
 
                 int j = newObjects.Length;
                 for (i = 0; i < j; i++)

@@ -275,7 +275,8 @@ public class Piece : MonoBehaviour
         {
             for (int i = 0; i < snapplace.Length; i++)
             {
-                snapplace[i].SetActive(false);
+                if (snapplace[i] != null)
+                    snapplace[i].SetActive(false);
             }
         }
         for (int i = 0; i < highlights.Count; i++)
@@ -691,10 +692,10 @@ public class Piece : MonoBehaviour
         {
             transform.rotation = Quaternion.Euler(new Vector3(0, 0, 359));
         }
-        while (transform.rotation.eulerAngles.z > 360 - Mathf.Abs(_initialrotation.eulerAngles.z + _value))
+        while (Mathf.DeltaAngle(transform.rotation.eulerAngles.z, _value) < 0)
         {
             transform.Rotate(Vector3.Slerp(new Vector3(_initialrotation.x, _initialrotation.y, _initialrotation.z),
-            new Vector3(_initialrotation.x, _initialrotation.y, _initialrotation.z - 1), (1.0f)));
+            new Vector3(_initialrotation.x, _initialrotation.y, -1), (1.0f)));
             yield return null;
         }
     }

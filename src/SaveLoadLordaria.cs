@@ -574,7 +574,7 @@ public class SaveLoadLordaria : MonoBehaviour {
 	public static bool GetBoss ()
 	{
 		if(PlayerPrefs.HasKey("Lordaria_boss")){
-			return true;
+			return bool.Parse (PlayerPrefs.GetString ("Lordaria_boss"));
 		}
 		else{
 			return false;
@@ -588,7 +588,7 @@ public class SaveLoadLordaria : MonoBehaviour {
 		// Keeps only the best result: a lower or equal star count leaves the stored value alone.
 		// With 2 stored, a new 1 changes nothing and a new 3 stores 3.
 		if(_starsquant > GetStarsLevel(_level,_world,_letter)){
-			PlayerPrefs.SetInt ("Lordaria_levelstars_"+_level+_world+_letter, _starsquant);
+			PlayerPrefs.SetInt ("Lordaria_levelstars_"+_level+_world+(_world > WorldLevels.world5 ? _letter : ""), _starsquant);
 		}	
 	}
 	
@@ -624,6 +624,7 @@ public class SaveLoadLordaria : MonoBehaviour {
 	{
 		// Sets the first mission star to 1 only once. It is never raised above 1 or cleared here,
 		// so each mission adds at most one star to GetTotalStarsLevel.
+		if(_world <= WorldLevels.world5) _letter = "";
 		if(!PlayerPrefs.HasKey("Lordaria_levelstars_mission_1_"+_level+_world+_letter)){
 			PlayerPrefs.SetInt ("Lordaria_levelstars_mission_1_"+_level+_world+_letter, 1);
 			
@@ -632,6 +633,7 @@ public class SaveLoadLordaria : MonoBehaviour {
 
 	public static void SetStarsLevelMission2 (int _level, WorldLevels _world, string _letter)
 	{
+		if(_world <= WorldLevels.world5) _letter = "";
 		if(!PlayerPrefs.HasKey("Lordaria_levelstars_mission_2_"+_level+_world+_letter)){
 			PlayerPrefs.SetInt ("Lordaria_levelstars_mission_2_"+_level+_world+_letter, 1);
 			

@@ -27,6 +27,7 @@ public class SeedsLordaria : MonoBehaviour
 
 			if (_fallback)
 			{
+				_fallback = false;
 				if(_store.waitpopup!=null){
 				_store.waitpopup.SetActive (true);
 				}

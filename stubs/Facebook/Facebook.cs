@@ -14,7 +14,7 @@ namespace Facebook.Unity
     public enum HttpMethod { GET, POST }
 
     public interface ILoginResult { }
-    public interface IGraphResult { IDictionary<string, object> ResultDictionary { get; } }
+    public interface IGraphResult { IDictionary<string, object> ResultDictionary { get; } string Error { get; } }
     public interface IShareResult { bool Cancelled { get; } string Error { get; } string PostId { get; } }
     public interface IAppInviteResult { }
 
