@@ -4,24 +4,25 @@ public class SeedsLordaria : MonoBehaviour
 {
 	private StoreManager _store;
 	private bool _fallback;
+	private System.Action<string> _clicked, _dismissed, _loaded, _shown, _notShown, _notFound;
 
 	void Start()
 	{
 		_store = FindObjectOfType<StoreManager>();
 
 		// Subscribe to events from Seeds SDK
-		Seeds.Instance.OnInAppMessageClicked += (messageId) =>
+		Seeds.Instance.OnInAppMessageClicked += _clicked = (messageId) =>
 		{
 			_store.BuyINAPPSeeds();
 			Debug.Log("COMPRA SEEDS INICIADA " + messageId);
 		};
 
-		Seeds.Instance.OnInAppMessageDismissed += (messageId) =>
+		Seeds.Instance.OnInAppMessageDismissed += _dismissed = (messageId) =>
 		{
 			Debug.Log("AD CLOSED " + messageId);
 		};
 
-		Seeds.Instance.OnInAppMessageLoadSucceeded += (messageId) =>
+		Seeds.Instance.OnInAppMessageLoadSucceeded += _loaded = (messageId) =>
 		{
 			Debug.Log("OnInAppMessageLoadSucceeded" + messageId);
 
@@ -36,17 +37,17 @@ public class SeedsLordaria : MonoBehaviour
 			}
 		};
 
-		Seeds.Instance.OnInAppMessageShownSuccessfully += (messageId) =>
+		Seeds.Instance.OnInAppMessageShownSuccessfully += _shown = (messageId) =>
 		{
 			Debug.Log("OnInAppMessageShownSuccessfully" + messageId);
 		};
 
-		Seeds.Instance.OnInAppMessageShownInsuccessfully += (messageId) =>
+		Seeds.Instance.OnInAppMessageShownInsuccessfully += _notShown = (messageId) =>
 		{
 			Debug.Log("OnInAppMessageShownInsuccessfully" + messageId);
 		};
 
-		Seeds.Instance.OnNoInAppMessageFound += (messageId) =>
+		Seeds.Instance.OnNoInAppMessageFound += _notFound = (messageId) =>
 		{
 			Debug.Log("OnNoInAppMessageFound" + messageId);
 
@@ -61,6 +62,18 @@ public class SeedsLordaria : MonoBehaviour
 		};
 
 	}
+
+	// The Seeds instance outlives this scene: its handlers go with this component.
+	void OnDestroy()
+	{
+		Seeds.Instance.OnInAppMessageClicked -= _clicked;
+		Seeds.Instance.OnInAppMessageDismissed -= _dismissed;
+		Seeds.Instance.OnInAppMessageLoadSucceeded -= _loaded;
+		Seeds.Instance.OnInAppMessageShownSuccessfully -= _shown;
+		Seeds.Instance.OnInAppMessageShownInsuccessfully -= _notShown;
+		Seeds.Instance.OnNoInAppMessageFound -= _notFound;
+	}
+
 	public void ShowOrLoadSeedsPromo(){
 		if (Seeds.Instance.IsInAppMessageLoaded("box-of-pearls"))
 		{

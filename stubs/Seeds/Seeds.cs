@@ -1,5 +1,5 @@
-// Stand-in for the Seeds in-app message SDK, the object a scene holds: prints what was asked; a requested message loads a frame later,
-// and a shown one stays until the player clicks it (Click).
+// Stand-in for the Seeds in-app message SDK, the object a scene holds, kept across scenes as the SDK's one instance: prints what
+// was asked; a requested message loads a frame later, and a shown one stays until the player clicks it (Click).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -17,7 +17,12 @@ public class Seeds : MonoBehaviour
     public event Action<string> OnInAppMessageShownInsuccessfully;
     public event Action<string> OnNoInAppMessageFound;
 
-    void Awake() { Instance = this; }
+    void Awake()
+    {
+        if (Instance != null && Instance != this) { Destroy(gameObject); return; }
+        Instance = this;
+        DontDestroyOnLoad(gameObject);
+    }
 
     public bool IsInAppMessageLoaded(string messageId) { return loaded.Contains(messageId); }
 

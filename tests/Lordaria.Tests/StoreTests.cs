@@ -114,5 +114,11 @@ public class StoreTests : Game
         Assert.Contains("Purchase box-of-pearls $2.99: not paid", output.ToString());
         Assert.False(Named("StoreWait").activeSelf);
         Assert.Equal(0, SaveLoadLordaria.GetPearl());
+        MapStore("ContextPearl");
+        Type("call Seeds StoreUIComponent.Purchase", "call SeedsLordaria.ShowOrLoadSeedsPromo");
+        Wait(0.5f);
+        int from = output.ToString().Length;
+        Type("call Seeds.Click");
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(output.ToString().Substring(from), "Purchase box-of-pearls"));
     }
 }
