@@ -36,7 +36,7 @@ public class Boss : MonoBehaviour
                 {
                     _divider = gamemanager.GetTower().GetLineCount() / 3;
                     _quant = breakeableinitialpieces - 1 * _divider;
-                    if(_quant < 0)
+                    if(_quant <= 0)
                     {
                         _quant = 1;
                     }

@@ -197,7 +197,7 @@ public class Energy : MonoBehaviour
         while (true) {
             yield return new WaitForSeconds(1);
 
-            if (SaveLoadLordaria.GetNextEnergyBonus() != null && SaveLoadLordaria.GetEnergy() < maxenergy) {
+            if (SaveLoadLordaria.GetNextEnergyBonus() != null && SaveLoadLordaria.GetEnergy() + SaveLoadLordaria.GetPremiumEnergy() < maxenergy) {
 
                 _time = _time.AddSeconds(1);
                 DateTime _olddate = DateTime.Parse(SaveLoadLordaria.GetNextEnergyBonus());
@@ -253,7 +253,7 @@ public class Energy : MonoBehaviour
             {
                 nextTime = _date.AddMinutes(minutes);
                 SaveLoadLordaria.SetNextEnergyBonus(nextTime);
-                StopCoroutine(TimerCoroutine());
+                StopAllCoroutines();
                 StartCoroutine(TimerCoroutine());
             }
             else {

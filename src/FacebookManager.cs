@@ -188,7 +188,7 @@ public class FacebookManager : MonoBehaviour
            
 
         }
-        else if (String.IsNullOrEmpty(result.PostId))
+        else if (!String.IsNullOrEmpty(result.PostId))
         {
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("socialFacebook:");

@@ -513,7 +513,7 @@ public class GameManager : MonoBehaviour
 	}
 	void AnalticsEndGame() {
 		WorldLevels _world = (WorldLevels)Enum.Parse(typeof(WorldLevels),SaveLoadLordaria.GetActualWorldLevelW());
-		int passminutes = _endtime.Minutes - _starttime.Minutes;
+		int passminutes = ((int)_endtime.TotalMinutes - (int)_starttime.TotalMinutes + 1440) % 1440;
 		passminutes *= 60;
 		int passseconds =  _endtime.Seconds - _starttime.Seconds + passminutes;
 		if(iswin) {

@@ -231,7 +231,7 @@ public class LevelComponent : MonoBehaviour {
     public void ONSelectLevel()
     {
         //ONLY FOR DEBUG PURPOSES
-        if(levelnum == 1 && world == WorldLevels.world1)
+        if(Debug.isDebugBuild && levelnum == 1 && world == WorldLevels.world1)
         {
             PlayerPrefs.DeleteKey("Lordaria_tutoriatriggered"+1);
         

@@ -106,8 +106,8 @@ public class LordariaPushs : MonoBehaviour {
 					temp = buddiesEvolution_List [i];
 				}
 			}
-			// Abs turns a timer already in the past into a delay of the same length ahead.
-			nextBuddyEvo = (int)Math.Abs ((temp - DateTime.Now).TotalSeconds);
+			// A timer already in the past is reminded of at once.
+			nextBuddyEvo = (int)Math.Max (0, (temp - DateTime.Now).TotalSeconds);
 			SendPushAndroid(3, nextBuddyEvo, "Lordaria", lang.GetRow("push_buddyevo")._TEXT,pushcolor);
 		}
 	}
@@ -128,7 +128,7 @@ public class LordariaPushs : MonoBehaviour {
 			if (temp > DateTime.Parse (SaveLoadLordaria.GetTankTimerPearl ())) {
 				temp = DateTime.Parse (SaveLoadLordaria.GetTankTimerPearl ());
 			}
-			nextTonel = (int)Math.Abs ((temp - DateTime.Now).TotalSeconds);
+			nextTonel = (int)Math.Max (0, (temp - DateTime.Now).TotalSeconds);
 			// This is saved even when the gate drops the push, so tank reminders stay blocked for
 			// five hours.
 			SaveLoadLordaria.SetPushTankTimer (DateTime.Now.AddHours (5));

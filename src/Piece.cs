@@ -1001,6 +1001,7 @@ public class PieceGroup : MonoBehaviour
                     if (insidebubble)
                     {
                         SaveLoadLordaria.SetPieceRotateHover(1);
+                        Exit();
                         anim = hit.transform.GetComponentInParent<Animator>();
                         anim.SetBool("istuto", false);
                         anim.SetTrigger("expand");
@@ -1012,6 +1013,7 @@ public class PieceGroup : MonoBehaviour
                     if (insidebubble)
                     {
                         SaveLoadLordaria.SetPieceMirrorHover(1);
+                        Exit();
                         anim = hit.transform.GetComponentInParent<Animator>();
                         anim.SetBool("istuto", false);
                         anim.SetTrigger("expand");
@@ -1022,6 +1024,7 @@ public class PieceGroup : MonoBehaviour
                 {
                     if (insiderotatetower)
                     {
+                        Exit();
                         anim = hit.transform.GetComponentInParent<Animator>();
                         anim.SetTrigger("expand");
                         insiderotatetower = false;

@@ -58,7 +58,6 @@ public class RankingManager : MonoBehaviour {
 
         Facebookingame _fb = FindObjectOfType<Facebookingame>();
         
-        rankinggeralcontainer = new List<GameObject>();
 
         string _passwordSha1 = Encripty.CalculateSHA1("" + DatabaseAcess.instance.sha1cadastrarjogador);
 
@@ -78,6 +77,7 @@ public class RankingManager : MonoBehaviour {
                 Destroy(rankinggeralcontainer[i]);
             }
         }
+        rankinggeralcontainer = new List<GameObject>();
 
         if (SaveLoadLordaria.GetPlayerID() != null)
         {

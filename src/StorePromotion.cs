@@ -79,7 +79,7 @@ public class StorePromotion : MonoBehaviour
 		if (SaveLoadLordaria.GetPromoEnergy() != null)
 		{
 			DateTime newenergydate = DateTime.Parse(SaveLoadLordaria.GetPromoEnergy());
-			if(date >= newenergydate) 
+			if(date > newenergydate) 
 			{ 
 				GetNextPromotion();
             } 
@@ -269,7 +269,7 @@ public class StorePromotion : MonoBehaviour
 					(59 - date.Minute).ToString("00") + ":" +
 						(59 - date.Second).ToString("00");
 
-				if(date >= _olddate){
+				if(date > _olddate){
 					promoanim.SetTrigger("change");
 					yield return new WaitForSeconds(0.4f);
 					GetNextPromotion();

@@ -71,6 +71,7 @@ public class Tips : MonoBehaviour
 		if(index >= maxpages)
 		{
 			tipsAnim.SetTrigger("close");
+			FindObjectOfType<CurrentWindowManager>().SetTipBool(false);
 			index = originalindex;
 			isOpen = false;
 			return;

@@ -1104,7 +1104,7 @@ public class TowerConstruct : MonoBehaviour {
 		gamemanager.GetUImanager().rightbtn.GetComponentInChildren<BoxCollider>().enabled = true;
 		swipe = false;
 		if (!SaveLoadLordaria.GetTutorial()) {
-			if (SaveLoadLordaria.GetTutorialIndex() < 3) {
+			if (SaveLoadLordaria.GetTutorialIndex() <= 3) {
 				canturn = false;
 			} else {
 				canturn = true;

@@ -23,7 +23,7 @@ namespace Facebook.Unity
         public IDictionary<string, object> ResultDictionary { get; set; }
         public bool Cancelled { get { return false; } }
         public string Error { get { return null; } }
-        public string PostId { get { return null; } }
+        public string PostId { get; set; }
     }
 
     public sealed class AccessToken
@@ -86,7 +86,7 @@ namespace Facebook.Unity
         public static void ShareLink(Uri contentURL, string contentTitle, string contentDescription, Uri photoURL, FacebookDelegate<IShareResult> callback)
         {
             Console.WriteLine("Facebook share " + contentURL + " \"" + contentTitle + "\" \"" + contentDescription + "\" " + photoURL);
-            callback(new Result());
+            callback(new Result { PostId = Guid.NewGuid().ToString("N") });
         }
 
         public static class Mobile

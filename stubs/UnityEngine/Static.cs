@@ -29,6 +29,8 @@ namespace UnityEngine
         public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
         public static void LogError(object message) { Console.WriteLine("Error: " + message); }
         public static void LogException(Exception e) { Console.WriteLine("Exception: " + e); }
+        /// <summary>The player is the release build.</summary>
+        public static bool isDebugBuild { get { return false; } }
     }
 
     /// <summary>Seeded by the setting LORDARIA_SEED (default 1), so runs repeat exactly.</summary>
