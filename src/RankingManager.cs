@@ -145,6 +145,7 @@ public class RankingManager : MonoBehaviour {
                             GameObject item = (GameObject)Instantiate(prefabRanking, rankingTransform.position, rankingTransform.rotation);
                             RankingComponent rkc = item.GetComponent<RankingComponent>();
                             item.transform.SetParent(rankingTransform, false);
+                            StartCoroutine(LoadPlayerImage(rank.foto, rkc.foto, rkc.defaultgameobject, rkc.deafulImage));
                             rkc.score.text = rank.pontos;
                             rkc.position.text = rank.posicao;
 

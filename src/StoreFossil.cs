@@ -65,7 +65,7 @@ public class StoreFossil : MonoBehaviour
         {
             StartCoroutine(UnlockBuddieNormal());
             SaveLoadLordaria.SetCharacterPieces(SaveLoadLordaria.GetCharacterPieces() - 5);
-            GADataSend.instance.SendGAResourcesEvent(GameAnalyticsSDK.GAResourceFlowType.Sink, ResourcesCurrencys.RareRune, 5, ResourcesItemType.itemGameplay, "item30");
+            GADataSend.instance.SendGAResourcesEvent(GameAnalyticsSDK.GAResourceFlowType.Sink, ResourcesCurrencys.NormalRune, 5, ResourcesItemType.itemGameplay, "item30");
             SaveLoadLordaria.SetMagicWand(-1);
             GADataSend.instance.SendGAResourcesEvent(GameAnalyticsSDK.GAResourceFlowType.Sink, ResourcesCurrencys.MagicWand, 1, ResourcesItemType.itemGameplay, "item34");
             evolvefx.SetActive(true);
