@@ -587,8 +587,9 @@ public class SaveLoadLordaria : MonoBehaviour {
 	{
 		// Keeps only the best result: a lower or equal star count leaves the stored value alone.
 		// With 2 stored, a new 1 changes nothing and a new 3 stores 3.
+		if(_world <= WorldLevels.world5) _letter = "";
 		if(_starsquant > GetStarsLevel(_level,_world,_letter)){
-			PlayerPrefs.SetInt ("Lordaria_levelstars_"+_level+_world+(_world > WorldLevels.world5 ? _letter : ""), _starsquant);
+			PlayerPrefs.SetInt ("Lordaria_levelstars_"+_level+_world+_letter, _starsquant);
 		}	
 	}
 	
