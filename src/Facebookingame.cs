@@ -84,7 +84,7 @@ public class Facebookingame : MonoBehaviour {
 			str.Append ("Facebook");
 
 			string designEvent = str.ToString ();
-			GameAnalyticsSDK.GameAnalytics.NewDesignEvent (designEvent, (float)1);
+			GameAnalyticsSDK.GameAnalytics.NewDesignEvent (designEvent, 1);
 
 		} else {
 			FacebookManager.instance.Logout ();

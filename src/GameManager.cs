@@ -731,7 +731,7 @@ public class GameManager : MonoBehaviour
 															SaveLoadLordaria.GetActualWorldLetter(),
 															(int)this.score);
 			string _str = "levelStars:" + _actuallevel.ToString("000")+SaveLoadLordaria.GetActualWorldLetter();
-			GameAnalyticsSDK.GameAnalytics.NewDesignEvent(_str, (float)stars);
+			GameAnalyticsSDK.GameAnalytics.NewDesignEvent(_str, stars);
 			if(mission1) {
 				_str = "levelMisson1:" + _actuallevel.ToString("000")+SaveLoadLordaria.GetActualWorldLetter();
 				GameAnalyticsSDK.GameAnalytics.NewDesignEvent(_str, 1);

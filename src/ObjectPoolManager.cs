@@ -55,8 +55,7 @@ public class ObjectPoolManager : MonoBehaviour
 
                 for(int j = 0; j < newObjects.Length; j++)
                 {
-                    newObjects[j] = Instantiate(item.prefab, Vector3.zero, Quaternion.identity)
-                        as GameObject;
+                    newObjects[j] = Instantiate(item.prefab, Vector3.zero, Quaternion.identity);
                     newObjects[j].SetActive(false);
                     newObjects[j].transform.parent = transform;
                 }
@@ -215,7 +214,7 @@ public class ObjectPoolManager : MonoBehaviour
                 int j = newObjects.Length;
                 for (i = 0; i < j; i++)
                 {
-                    newObjects[i] = Instantiate(currentPrefab.prefab, Vector3.zero, Quaternion.identity) as GameObject;
+                    newObjects[i] = Instantiate(currentPrefab.prefab, Vector3.zero, Quaternion.identity);
                     newObjects[i].SetActive(false);
                 }
 

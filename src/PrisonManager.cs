@@ -372,7 +372,7 @@ public class PrisonManager : MonoBehaviour
                 {
                     if (!SaveLoadLordaria.GetMyBuddies(i, j))
                     {
-                        GameObject buddyObj = Instantiate(buddyPrefab, instantiatePosition.position, instantiatePosition.rotation) as GameObject;
+                        GameObject buddyObj = Instantiate(buddyPrefab, instantiatePosition.position, instantiatePosition.rotation);
                         buddyObj.transform.SetParent(instantiatePosition, false);
                         Buddies buddy = buddyObj.GetComponent<Buddies>();
                         buddy.buddieID = "char_" + i + "_" + j;

@@ -100,7 +100,7 @@ public class RankingManager : MonoBehaviour {
                         IDictionary<string, object> dict = (IDictionary<string, object>)DatabaseAcess.instance.rankingInfos[i];
                         Ranking rank = new Ranking(dict);
 
-                        GameObject item = (GameObject)Instantiate(prefabRanking, rankingTransform.position, rankingTransform.rotation);
+                        GameObject item = Instantiate(prefabRanking, rankingTransform.position, rankingTransform.rotation);
                         RankingComponent rkc = item.GetComponent<RankingComponent>();
                         item.transform.SetParent(rankingTransform, false);
                         StartCoroutine(LoadPlayerImage(rank.foto, rkc.foto, rkc.defaultgameobject, rkc.deafulImage));
@@ -142,7 +142,7 @@ public class RankingManager : MonoBehaviour {
                             IDictionary<string, object> dict = (IDictionary<string, object>)DatabaseAcess.instance.rankingInfos[i];
                             Ranking rank = new Ranking(dict);
 
-                            GameObject item = (GameObject)Instantiate(prefabRanking, rankingTransform.position, rankingTransform.rotation);
+                            GameObject item = Instantiate(prefabRanking, rankingTransform.position, rankingTransform.rotation);
                             RankingComponent rkc = item.GetComponent<RankingComponent>();
                             item.transform.SetParent(rankingTransform, false);
                             StartCoroutine(LoadPlayerImage(rank.foto, rkc.foto, rkc.defaultgameobject, rkc.deafulImage));
@@ -219,7 +219,7 @@ public class RankingManager : MonoBehaviour {
 
                     print(rank.nome);
 
-                    GameObject item = (GameObject)Instantiate(prefabRanking, rankingTransform.position, rankingTransform.rotation);
+                    GameObject item = Instantiate(prefabRanking, rankingTransform.position, rankingTransform.rotation);
                     RankingComponent rkc = item.GetComponent<RankingComponent>();
                     item.transform.SetParent(rankingTransform, false);
                     StartCoroutine(LoadPlayerImage(rank.foto, rkc.foto, rkc.defaultgameobject, rkc.deafulImage));

@@ -286,7 +286,7 @@ public class StoreManager : MonoBehaviour
         {
         	SaveLoadLordaria.SetHasTimeEnergy("true");
 
-			StartCoroutine(DatabaseAcess.instance.Relogio((System.Action<Clock>)((value) => {
+			StartCoroutine(DatabaseAcess.instance.Relogio((value) => {
 			    if (SaveLoadLordaria.GetTimeEnergy() != null)
 			    {
 			        DateTime _olddatetimeenergy = DateTime.Parse(SaveLoadLordaria.GetTimeEnergy());
@@ -305,7 +305,7 @@ public class StoreManager : MonoBehaviour
 
 			    Invoke ("DelayFreeze", 5f);
 
-			})));
+			}));
     	}
 
 		if(levelmanager != null)
