@@ -295,13 +295,13 @@ public class BuddieEvolution : MonoBehaviour
                 SaveLoadLordaria.SetAchievCompleted(AchievmentsIDS.levelup);
             }
             //design:evolutionBuddie:BuddieId:level
-            StringBuilder stringBuilder3 = new StringBuilder();
-            stringBuilder3.Append("evolutionBuddie:");
-            stringBuilder3.Append(buddies.buddieID);
-            stringBuilder3.Append(":");
-            stringBuilder3.Append(SaveLoadLordaria.GetBuddyLevel(buddies.buddieID));
-            string eventName3 = stringBuilder3.ToString();
-            GameAnalyticsSDK.GameAnalytics.NewDesignEvent(eventName3, 1);
+            StringBuilder stringBuilder = new StringBuilder();
+            stringBuilder.Append("evolutionBuddie:");
+            stringBuilder.Append(buddies.buddieID);
+            stringBuilder.Append(":");
+            stringBuilder.Append(SaveLoadLordaria.GetBuddyLevel(buddies.buddieID));
+            string eventName = stringBuilder.ToString();
+            GameAnalyticsSDK.GameAnalytics.NewDesignEvent(eventName, 1);
             TanksManager tankmanager = FindObjectOfType<TanksManager>();
             if (tankmanager != null)
             {
@@ -340,13 +340,13 @@ public class BuddieEvolution : MonoBehaviour
             buddies.EvolutionFX();
         }
 
-        StringBuilder stringBuilder3 = new StringBuilder();
-        stringBuilder3.Append("evolutionBuddie:");
-        stringBuilder3.Append(buddies.buddieID);
-        stringBuilder3.Append(":");
-        stringBuilder3.Append(SaveLoadLordaria.GetBuddyLevel(buddies.buddieID));
-        string eventName3 = stringBuilder3.ToString();
-        GameAnalyticsSDK.GameAnalytics.NewDesignEvent(eventName3, 1);
+        StringBuilder stringBuilder = new StringBuilder();
+        stringBuilder.Append("evolutionBuddie:");
+        stringBuilder.Append(buddies.buddieID);
+        stringBuilder.Append(":");
+        stringBuilder.Append(SaveLoadLordaria.GetBuddyLevel(buddies.buddieID));
+        string eventName = stringBuilder.ToString();
+        GameAnalyticsSDK.GameAnalytics.NewDesignEvent(eventName, 1);
     }
     IEnumerator EvolutionForm2()
     {

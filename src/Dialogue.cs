@@ -173,7 +173,7 @@ public class Dialogues : MonoBehaviour
             giftImage.sprite = giftSprites[2];
             StartCoroutine(DelayClose());
         }
-        else if (tutorialindex == 13 && SaveLoadLordaria.GetMyBuddies(1, 1) && !SaveLoadLordaria.GetTutorialTriggered(14))
+        else if (tutorialindex == 13 && SaveLoadLordaria.GetMyBuddies((int)BuddiesIDS.Buddleg, 1) && !SaveLoadLordaria.GetTutorialTriggered(14))
         {
             OpenDialogue(4, 14, false);
             SaveLoadLordaria.SetTutoriaTriggered(14);

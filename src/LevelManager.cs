@@ -151,7 +151,7 @@ public class LevelManager : MonoBehaviour
             dioramaButton.interactable = false;
         }
 
-        if ((SaveLoadLordaria.GetMyBuddies(1, 1)) && !(SaveLoadLordaria.GetTutorialTriggered(17)) && SaveLoadLordaria.GetMaxLevel(WorldLevels.world1) > 5)
+        if ((SaveLoadLordaria.GetMyBuddies((int)BuddiesIDS.Buddleg, 1)) && !(SaveLoadLordaria.GetTutorialTriggered(17)) && SaveLoadLordaria.GetMaxLevel(WorldLevels.world1) > 5)
         {
             SaveLoadLordaria.SetTutoriaTriggered(17);
             goToDiorama.SetActive(true);
@@ -159,7 +159,7 @@ public class LevelManager : MonoBehaviour
         }
         else
         {
-            if ((SaveLoadLordaria.GetMyBuddies(1, 1)) && !(SaveLoadLordaria.GetTutorialTriggered(19)) && SaveLoadLordaria.GetMaxLevel(WorldLevels.world1) > 5)
+            if ((SaveLoadLordaria.GetMyBuddies((int)BuddiesIDS.Buddleg, 1)) && !(SaveLoadLordaria.GetTutorialTriggered(19)) && SaveLoadLordaria.GetMaxLevel(WorldLevels.world1) > 5)
             {
                 int costevolve = int.Parse(Google2u.BuddieEvolutionSheet.Instance.GetRow(Google2u.BuddieEvolutionSheet.rowIds.evolutionLv_2)._cost);
 
@@ -301,11 +301,11 @@ public class LevelManager : MonoBehaviour
             SaveLoadLordaria.SetMyBuddies(buddie);
             SaveLoadLordaria.SetBuddyLevel(buddie, 0);
             //Marketing = Analytics GameDevLog
-            StringBuilder s2 = new StringBuilder();
-            s2.Append("getBuddie:");
-            s2.Append(buddie);
-            string ranod2 = s2.ToString();
-            GameAnalytics.NewDesignEvent(ranod2, 1);
+            StringBuilder stringBuilder = new StringBuilder();
+            stringBuilder.Append("getBuddie:");
+            stringBuilder.Append(buddie);
+            string eventName = stringBuilder.ToString();
+            GameAnalytics.NewDesignEvent(eventName, 1);
 
             iconPrize.sprite = Resources.Load<Sprite>("Characters/" + Google2u.LordariaAtributos.Instance.GetRow(buddie)._ImageUrl1);
             iconPrize.mask = Resources.Load<Texture2D>("Characters/" + Google2u.LordariaAtributos.Instance.GetRow(buddie)._MaskUrl1);

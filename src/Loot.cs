@@ -75,24 +75,24 @@ public class Loot : MonoBehaviour
             lootprizes++;
             goldBonus = true;
         }
-        _packLevelObjPowerup pow2;
-        float val2 = 0;
+        _packLevelObjPowerup pow;
+        float val = 0;
         switch (world)
         {
             case WorldLevels.world1:
-                pow2 = Google2u.LordariaLevels_mundo1.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLevel() + "_define");
-                val2 = float.Parse(pow2._valor_gold);
+                pow = Google2u.LordariaLevels_mundo1.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLevel() + "_define");
+                val = float.Parse(pow._valor_gold);
                 break;
             case WorldLevels.world2:
                 {
-                    pow2 = Google2u.LordariaLevels_mundo2.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLevel() + "_define");
-                    val2 = float.Parse(pow2._valor_gold);
+                    pow = Google2u.LordariaLevels_mundo2.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLevel() + "_define");
+                    val = float.Parse(pow._valor_gold);
                     break;
                 }
             case WorldLevels.world3:
                 {
-                    pow2 = Google2u.LordariaLevels_mundo3.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLevel() + "_define");
-                    val2 = float.Parse(pow2._valor_gold);
+                    pow = Google2u.LordariaLevels_mundo3.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLevel() + "_define");
+                    val = float.Parse(pow._valor_gold);
                     break;
                 }
             case WorldLevels.world4:
@@ -105,20 +105,20 @@ public class Loot : MonoBehaviour
                 }
             case WorldLevels.worldAdjacency1:
                 {
-                    pow2 = Google2u.LordariaLevels_mundo1_adjacencys.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLetter() + SaveLoadLordaria.GetActualWorldLevel() + "_define");
-                    val2 = float.Parse(pow2._valor_gold);
+                    pow = Google2u.LordariaLevels_mundo1_adjacencys.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLetter() + SaveLoadLordaria.GetActualWorldLevel() + "_define");
+                    val = float.Parse(pow._valor_gold);
                     break;
                 }
             case WorldLevels.worldAdjacency2:
                 {
-                    pow2 = Google2u.LordariaLevels_mundo2_adjacencys.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLetter() + SaveLoadLordaria.GetActualWorldLevel() + "_define");
-                    val2 = float.Parse(pow2._valor_gold);
+                    pow = Google2u.LordariaLevels_mundo2_adjacencys.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLetter() + SaveLoadLordaria.GetActualWorldLevel() + "_define");
+                    val = float.Parse(pow._valor_gold);
                     break;
                 }
             case WorldLevels.worldAdjacency3:
                 {
-                    pow2 = Google2u.LordariaLevels_mundo3_adjacencys.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLetter() + SaveLoadLordaria.GetActualWorldLevel() + "_define");
-                    val2 = float.Parse(pow2._valor_gold);
+                    pow = Google2u.LordariaLevels_mundo3_adjacencys.Instance.GetRow("nivel_" + SaveLoadLordaria.GetActualWorldLetter() + SaveLoadLordaria.GetActualWorldLevel() + "_define");
+                    val = float.Parse(pow._valor_gold);
                     break;
                 }
             case WorldLevels.worldAdjacency4:
@@ -132,7 +132,7 @@ public class Loot : MonoBehaviour
             default:
                 break;
         }
-        goldextra += (int)val2;
+        goldextra += (int)val;
         goldui = true;
     }
 

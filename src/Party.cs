@@ -499,14 +499,14 @@ public class Party : MonoBehaviour {
                 str.Append(SaveLoadLordaria.GetActualWorldLetter());
                 str.Append(":");
                 str.Append(PlayerStatsLordaria.instance.GetBuddie().buddieID);
-                string conc1 = str.ToString();
-                GameAnalyticsSDK.GameAnalytics.NewDesignEvent(conc1, 1);
+                string hasBuddieEvent = str.ToString();
+                GameAnalyticsSDK.GameAnalytics.NewDesignEvent(hasBuddieEvent, 1);
 
                 StringBuilder str2 = new StringBuilder();
                 str2.Append("equipBuddy:");
                 str2.Append(PlayerStatsLordaria.instance.GetBuddie().buddieID);
-                string conc12 = str2.ToString();
-                GameAnalyticsSDK.GameAnalytics.NewDesignEvent(conc12, 1);
+                string equipBuddyEvent = str2.ToString();
+                GameAnalyticsSDK.GameAnalytics.NewDesignEvent(equipBuddyEvent, 1);
 
             } else {
                 StringBuilder str = new StringBuilder();
@@ -515,21 +515,21 @@ public class Party : MonoBehaviour {
                 str.Append(SaveLoadLordaria.GetActualWorldLetter());
                 str.Append(":");
                 str.Append("no buddy");
-                string conc1 = str.ToString();
-                GameAnalyticsSDK.GameAnalytics.NewDesignEvent(conc1, 1);
+                string hasBuddieEvent = str.ToString();
+                GameAnalyticsSDK.GameAnalytics.NewDesignEvent(hasBuddieEvent, 1);
 
                 StringBuilder str2 = new StringBuilder();
                 str2.Append("equipBuddy:");
                 str2.Append("no buddy");
-                string conc12 = str2.ToString();
-                GameAnalyticsSDK.GameAnalytics.NewDesignEvent(conc12, 1);
+                string equipBuddyEvent = str2.ToString();
+                GameAnalyticsSDK.GameAnalytics.NewDesignEvent(equipBuddyEvent, 1);
             }
 
         } else {
             print("SEM ENERGIA");
             if (SaveLoadLordaria.GetTutorialTriggered(12)) {
-                StoreContextManager str = FindObjectOfType<StoreContextManager>();
-                str.NoEnergy();
+                StoreContextManager buycontext = FindObjectOfType<StoreContextManager>();
+                buycontext.NoEnergy();
             } else {
                 GameManager game = FindObjectOfType<GameManager>();
                 game.GetDialogue().OpenDialogue(1, 12, false);

@@ -434,8 +434,6 @@ public class PieceManager : MonoBehaviour {
     /// </summary>
     private bool StarPieceIARandomize () {
 
-        int testnum = spawnplace;
-
         for (int i = 0; i < _emptylist.Count; i++) {
 
             try {
@@ -465,8 +463,6 @@ public class PieceManager : MonoBehaviour {
     /// walk to the right still lets the vertical check run for the same slot.
     /// </summary>
     private bool LineFourIARandomize () {
-        int testnum = spawnplace;
-
         for (int i = 0; i < _emptylist.Count; i++) {
 
             try {
@@ -521,8 +517,6 @@ public class PieceManager : MonoBehaviour {
     /// a row of three is enough for the four cells of an L.
     /// </summary>
     private bool GrandLIARandomize () {
-        int testnum = spawnplace;
-
         for (int i = 0; i < _emptylist.Count; i++) {
             try {
                 Slot slot = _emptylist[i].GetComponent<Slot> ();
@@ -580,8 +574,6 @@ public class PieceManager : MonoBehaviour {
     /// </summary>
     private bool SmallLIARandomize () {
 
-        int testnum = spawnplace;
-
         for (int i = 0; i < _emptylist.Count; i++) {
 
             Slot slot = _emptylist[i].GetComponent<Slot> ();
@@ -638,8 +630,6 @@ public class PieceManager : MonoBehaviour {
     /// when the upper square fails on its last cell.
     /// </summary>
     private bool QuadIARandomize () {
-        int testnum = spawnplace;
-
         for (int i = 0; i < _emptylist.Count; i++) {
 
             Slot slot = _emptylist[i].GetComponent<Slot> ();
@@ -702,8 +692,6 @@ public class PieceManager : MonoBehaviour {
     /// tutorial.
     /// </summary>
     private bool ZIARandomize () {
-        int testnum = spawnplace;
-
         for (int i = 0; i < _emptylist.Count; i++) {
 
             Slot slot = _emptylist[i].GetComponent<Slot> ();
@@ -829,8 +817,6 @@ public class PieceManager : MonoBehaviour {
     /// left and right, which is a run of three centred on it.
     /// </summary>
     private bool LineThreeIARandomize () {
-
-        int testnum = spawnplace;
 
         for (int i = 0; i < _emptylist.Count; i++) {
 
