@@ -39,7 +39,7 @@ public static class Program
         builder.WebHost.ConfigureKestrel(kestrel => kestrel.ConfigureHttpsDefaults(https => https.ServerCertificate = certificate));
         WebApplication app = builder.Build();
         app.Urls.Add("https://127.0.0.1:" + port);
-        app.MapPost("/ws/{call}", (Func<HttpContext, string, Task<IResult>>)Answer);
+        app.MapPost("/ws/{call}", Answer);
         app.Start();
         Console.WriteLine("web service stand-in on 127.0.0.1:" + port);
         app.WaitForShutdown();
