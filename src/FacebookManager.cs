@@ -215,8 +215,8 @@ public class FacebookManager : MonoBehaviour
             urlimage = new Uri("http://www.studio.example/images/facebookimage.png");
         }
 
-        Uri _test = new Uri("https://fb.me/YOUR_APP_LINK_ID");
-        FB.Mobile.AppInvite(_test, urlimage, AppInviteCallback );
+        Uri appLink = new Uri("https://fb.me/YOUR_APP_LINK_ID");
+        FB.Mobile.AppInvite(appLink, urlimage, AppInviteCallback );
         StringBuilder stringBuilder = new StringBuilder();
         stringBuilder.Append("socialFacebook:");
         stringBuilder.Append("Invite");

@@ -697,9 +697,9 @@ public class PrisonManager : MonoBehaviour
         var sb = new StringBuilder();
         sb.Append("getBuddie:");
         sb.Append(_id);
-        string stringSb = sb.ToString();
+        string eventName = sb.ToString();
 
-        GameAnalytics.NewDesignEvent(stringSb, 1);
+        GameAnalytics.NewDesignEvent(eventName, 1);
     }
 
     /// <summary>
