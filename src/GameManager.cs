@@ -480,6 +480,7 @@ public class GameManager : MonoBehaviour
 
 		uimanager.lifeanim.SetTrigger("visible");
 		uimanager.HealSecondChance(3);
+		uimanager.ShowHotZoneAgain();
 		resultwindowcontainer.SetActive(false);
 	}
 

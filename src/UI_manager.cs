@@ -135,6 +135,11 @@ public class UI_manager : MonoBehaviour
 	/// </summary>
 	private bool defeat;
 	private bool isSecondChance;
+	/// <summary>
+	/// The controls GiveSecondChance found shown and hid. ShowHotZoneAgain shows them again once
+	/// the second chance is taken.
+	/// </summary>
+	private GameObject[] hotZoneShown;
 	private bool jellyfishtrigger;
 
 	/// <summary>
@@ -630,8 +635,20 @@ public class UI_manager : MonoBehaviour
 	{
 		Debug.Log ("GiveSecondChance()");
 		isSecondChance = true;
+		hotZoneShown = Array.FindAll(new GameObject[] { flipSprite, rotateSprite, rightbtn, leftbtn, gamemanager.GetCombo().clock }, control => control.activeSelf);
 		DisableHotZone();
 		gamemanager.SecondChance();
+	}
+
+	/// <summary>
+	/// Shows the controls that were shown before the defeat, so the tower turns again.
+	/// </summary>
+	public void ShowHotZoneAgain()
+	{
+		foreach(GameObject control in hotZoneShown)
+		{
+			control.SetActive(true);
+		}
 	}
 
 	/// <summary>

@@ -264,6 +264,12 @@ public class GamePlayTests : Playing
         Type("call ChartboostManager.ShowRewardedVideo SecondChance");
         Assert.False(Named("Result").activeSelf);
         Assert.Equal(3, Life());
+        Type("press 200 1000", "move 900 1000", "release");
+        Wait(1f);
+        Assert.NotEqual(0, Tower().currentFace);
+        Type("press 900 1000", "move 200 1000", "release");
+        Wait(1f);
+        Assert.DoesNotContain("Exception", output.ToString());
         Drop("SingleQuadPiece", "East/Lane 1/Cell1");
         Assert.Equal((2, false), (Life(), Named("Result").activeSelf));
         for (int i = 0; i < 5 && !Named("Result/Lose").activeInHierarchy; i++)
